@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Xml.Serialization;
 using NAudio;
 using NAudio.Wave;
-using ColorWheelControl;
 
 namespace WindowsFormsApplication1
 {
@@ -795,6 +794,7 @@ namespace WindowsFormsApplication1
 				toolStripButtonPath.Enabled = true;
 				toolStripButtonSaveProject.Enabled = true;
 				toolStripButtonBuildShow.Enabled = true;
+				toolStripButtonAdd.Enabled = addEventToolStripMenuItem1.Enabled;
 
 				//passe en report du projet dans la gestion du menu
 				propertiesToolStripMenuItem.Enabled = true;

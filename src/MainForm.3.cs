@@ -378,7 +378,7 @@ namespace WindowsFormsApplication1
                         MyFileData[((512 + j3) + 513 + (i3 * 545))] = MyAuxTrkData[(j3), i3];
                     }
                 }
-                File.WriteAllBytes(this.saveFileDialog1.FileName, MyFileData);
+                File.WriteAllBytes(aFileName, MyFileData);
             }
         }
 

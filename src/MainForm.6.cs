@@ -22,5 +22,19 @@ namespace WindowsFormsApplication1
             PS_TO_CURSOR = 9,
             PS_PLAY_ALL = 10,
         }
+
+        /// <summary>
+        /// The six colour columns of ConstantesRefs.RefColors, in the order of a device's Color1
+        /// to Color6.
+        /// </summary>
+        public enum TypesOfColors
+        {
+            TOC_1_MAIN_FORGROUND = 0,
+            TOC_2_FIRST_BACKGROUND = 1,
+            TOC_3_SECOND_BACKGROUND = 2,
+            TOC_4_SEL_BACKGROUND = 3,
+            TOC_5_SCROLL_BACKGROUND = 4,
+            TOC_6_OUTLINE = 5,
+        }
     }
 }

@@ -7,10 +7,8 @@ using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Runtime;
-using Mio.FTDI;
 using ColorWheel;
 using System.Windows.Forms;
-using MsgBox;
 #endregion
 
 namespace WindowsFormsApplication1
@@ -181,6 +179,13 @@ namespace WindowsFormsApplication1
 			SetLanguageOption();
 			// The InitializeComponent() call is required for Windows Forms designer support.
 			InitializeComponent();
+			// Style components
+			ListOfTrackEventsCtrl = this.panel18;
+			ListOfTrackHeadersCtrl = this.panel32;
+			ListOfGeneralControlCtrl = this.panel5;
+			RelayTrackEventCtrl = this.panel23;
+			RS232TrackEventCtrl = this.panel19;
+			TrackOfAudioVisual = this.panel31;
 			// Create Patch DMX form
 			MyPatchDMXForm = new Patch();
 			// Add DMX device list menu
@@ -191,13 +196,6 @@ namespace WindowsFormsApplication1
 			InitialiseInterface();
 			// Enabled or not menu, toolbar buttons
 			AffectStateOfInterface();
-			// Style components
-			ListOfTrackEventsCtrl = this.panel18;
-			ListOfTrackHeadersCtrl = this.panel32;
-			ListOfGeneralControlCtrl = this.panel5;
-			RelayTrackEventCtrl = this.panel23;
-			RS232TrackEventCtrl = this.panel19;
-			TrackOfAudioVisual = this.panel31;
 			// Position panel at firt intialisation
 			SetPanel25Size();
 			// Content mouse event delegate of the Track Panel

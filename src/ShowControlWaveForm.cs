@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Drawing.Drawing2D;
-using ColorWheelColorSpaces;
 using System.Drawing.Printing;
 using DirectShowLib;
 using NAudio.CoreAudioApi;
