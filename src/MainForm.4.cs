@@ -391,10 +391,10 @@ namespace WindowsFormsApplication1
             {
                 if ((LastSelectedDevice != null) && (TrackIsSelected()))
                 {
-                    // The clipboard is cleared before the list is stored under CopyListOfEventsID.
-                    // A later paste then reads this list and nothing older.
+                    // The clipboard is cleared before a copy of the list, as it stands now, is stored
+                    // under CopyListOfEventsID. A later paste then reads this list and nothing older.
                     Clipboard.Clear();
-                    Clipboard.SetData(CopyListOfEventsID, LastSelectedDevice.ListOfEvents);
+                    Clipboard.SetData(CopyListOfEventsID, DeSerialize(Serialize(LastSelectedDevice.ListOfEvents)));
                 }
                 AffectStateOfInterface();
             }

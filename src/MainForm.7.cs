@@ -527,7 +527,6 @@ namespace WindowsFormsApplication1
 			foreach (ClassDevice DMXDevice in MyProject.DMXDevicesList)
 			{
 				DMXDevice.Selected = (DMXDevice == Device);
-				AffectVisualOfDMXDeviceTrack(DMXDevice);
 			}
 			MyProject.Relay.Selected = (MyProject.Relay == Device);
 			LastSelectedDevice = Device;
@@ -554,6 +553,10 @@ namespace WindowsFormsApplication1
 				}
 				GenCtrl.Size = new Size(Left + GenCtrl.ToolTableLayoutPanel.Width + 1, 32 + 232 + 1);
 				ListOfGeneralControlCtrl.Controls.Add(GenCtrl);
+			}
+			foreach (ClassDevice DMXDevice in MyProject.DMXDevicesList)
+			{
+				AffectVisualOfDMXDeviceTrack(DMXDevice);
 			}
 			AffectVisualOfRelayDeviceTrack(MyProject.Relay);
 			ShowSelectedSimpleDeviceInGC(ReturnSimpleDeviceDrawed(Device), Device);
