@@ -521,6 +521,7 @@ namespace WindowsFormsApplication1
             Temp.MouseClick += new MouseEventHandler(this.EventTrack_Click);
             aParent.Controls.Add(Temp);
             aParent.Controls.SetChildIndex(Temp, 0);
+            this.AffectVisualOfRelayDeviceTrack(aDevice);
             Temp.DrawGridFromZero(this.hScrollBar1.Value, this.HorizontalViewZoom, StepRef, ((int)(this.MySampleRate)), SamplePerPixelMinRef);
         }
 

@@ -19,18 +19,13 @@ public class MainWindowTests
         MainForm lForm = Ui.NewWindow();
         Assert.True(lForm.Visible);
         Assert.Null(Ui.Project(lForm));
-        Assert.Equal(TextStrings_File(), Ui.Get<ToolStripMenuItem>(lForm, "fileToolStripMenuItem1").Text);
+        Assert.Equal(Text("StringMainMenuFile01", CultureInfo.CurrentUICulture.Name), Ui.Get<ToolStripMenuItem>(lForm, "fileToolStripMenuItem1").Text);
         Assert.True(Ui.Get<ToolStripMenuItem>(lForm, "newProjectToolStripMenuItem1").Enabled);
         foreach (string lCommand in new[] { "toolStripButtonPlay", "toolStripButtonStop", "toolStripButtonSaveProject", "toolStripButtonBuildShow", "toolStripButtonAdd", "toolStripButtonDelete" })
             Assert.False(Ui.Get<ToolStripButton>(lForm, lCommand).Enabled, lCommand);
         foreach (string lCommand in new[] { "editToolStripMenuItem1", "commandToolStripMenuItem", "saveProjectToolStripMenuItem", "buildShowFileToolStripMenuItem" })
             Assert.False(Ui.Get<ToolStripMenuItem>(lForm, lCommand).Enabled, lCommand);
         Ui.Close(lForm);
-    }
-
-    static string TextStrings_File()
-    {
-        return new ResourceManager("WindowsFormsApplication1.TextStrings", typeof(MainForm).Assembly).GetString("StringMainMenuFile01", Thread.CurrentThread.CurrentUICulture);
     }
 
     [Fact]
