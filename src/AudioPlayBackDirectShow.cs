@@ -10,7 +10,7 @@ namespace WindowsFormsApplication1
         /// Graph events are posted to the owner window under this message id, WM_USER (0x0400) +
         /// 13. The owner's window procedure must handle the same value.
         /// </summary>
-        private const int WMGraphNotify = 0x0400 + 13;
+        internal const int WMGraphNotify = 0x0400 + 13;
 
         private DirectShowLib.IGraphBuilder graphBuilder;
         private DirectShowLib.IMediaControl mediaControl;

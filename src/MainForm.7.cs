@@ -156,12 +156,24 @@ namespace WindowsFormsApplication1
 		#region Help
 		private void onTheWebToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Process.Start(IDALWebAdress);
+			OpenAddress(IDALWebAdress);
 		}
 
 		private void contactIDALTechnicalSupportToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Process.Start("mailto:" + IDALEmailTechSupportAdress + "?subject=" + Uri.EscapeDataString(TextStrings.StringIDALEmailTechSupportSubject));
+			OpenAddress("mailto:" + IDALEmailTechSupportAdress + "?subject=" + Uri.EscapeDataString(TextStrings.StringIDALEmailTechSupportSubject));
+		}
+
+		/// <summary>
+		/// Hands a web or mailto address to the system. Mono 6.8 on Unix cannot start an address
+		/// through Process.Start (mono/mono#19836), so there it goes to xdg-open.
+		/// </summary>
+		private static void OpenAddress(string anAddress)
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+				Process.Start("xdg-open", anAddress);
+			else
+				Process.Start(anAddress);
 		}
 		#endregion
 
@@ -712,6 +724,19 @@ namespace WindowsFormsApplication1
 				foreach (ClassEvent Event in Device.ListOfEvents)
 					Event.Selected = false;
 			}
+		}
+		#endregion
+
+		#region Player notifications
+		/// <summary>
+		/// The player posts its end-of-stream notification to this window under WMGraphNotify.
+		/// Every message then goes on to the base window procedure.
+		/// </summary>
+		protected override void WndProc(ref Message m)
+		{
+			if (m.Msg == AudioPlayBackDirectShow.WMGraphNotify)
+				AudioPlayerIsStopped(this, EventArgs.Empty);
+			base.WndProc(ref m);
 		}
 		#endregion
 	}

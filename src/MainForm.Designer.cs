@@ -149,6 +149,8 @@ namespace WindowsFormsApplication1
 			this.panel1 = new System.Windows.Forms.Panel();
 			this.panel27 = new System.Windows.Forms.Panel();
 			this.panel36 = new System.Windows.Forms.Panel();
+			this.panel37 = new System.Windows.Forms.Panel();
+			this.panel38 = new System.Windows.Forms.Panel();
 			this.panel18 = new System.Windows.Forms.Panel();
 			this.panel32 = new System.Windows.Forms.Panel();
 			this.panel25 = new System.Windows.Forms.Panel();
@@ -228,6 +230,8 @@ namespace WindowsFormsApplication1
 			this.panel1.SuspendLayout();
 			this.panel27.SuspendLayout();
 			this.panel36.SuspendLayout();
+			this.panel37.SuspendLayout();
+			this.panel38.SuspendLayout();
 			this.panel18.SuspendLayout();
 			this.panel32.SuspendLayout();
 			this.panel25.SuspendLayout();
@@ -1140,24 +1144,41 @@ namespace WindowsFormsApplication1
 			// 
 			// panel36
 			// 
-			this.panel36.Controls.Add(this.panel18);
+			this.panel36.Controls.Add(this.panel38);
 			this.panel36.Controls.Add(this.vScrollBar1);
-			this.panel36.Controls.Add(this.panel32);
+			this.panel36.Controls.Add(this.panel37);
 			this.panel36.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.panel36.Name = "panel36";
 			// 
+			// panel38
+			// 
+			// panel37 and panel38 clip the own scroll bars of the two lists, which reach a scroll
+			// bar's width past their right edge: only vScrollBar1 and the wheel scroll them.
+			this.panel38.Controls.Add(this.panel18);
+			this.panel38.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.panel38.Name = "panel38";
+			this.panel38.Size = new System.Drawing.Size(815, 100);
+			// 
 			// panel18
 			// 
-			this.panel18.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.panel18.Name = "panel18";
+			this.panel18.Size = new System.Drawing.Size(815 + System.Windows.Forms.SystemInformation.VerticalScrollBarWidth, 100);
+			this.panel18.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.panel18.AutoScroll = true;
 			this.panel18.BackColor = System.Drawing.SystemColors.ControlDark;
 			// 
+			// panel37
+			// 
+			this.panel37.Controls.Add(this.panel32);
+			this.panel37.Dock = System.Windows.Forms.DockStyle.Left;
+			this.panel37.Name = "panel37";
+			this.panel37.Size = new System.Drawing.Size(192, 100);
+			// 
 			// panel32
 			// 
-			this.panel32.Dock = System.Windows.Forms.DockStyle.Left;
 			this.panel32.Name = "panel32";
-			this.panel32.Size = new System.Drawing.Size(192, 100);
+			this.panel32.Size = new System.Drawing.Size(192 + System.Windows.Forms.SystemInformation.VerticalScrollBarWidth, 100);
+			this.panel32.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.panel32.AutoScroll = true;
 			// 
 			// panel25
@@ -1698,6 +1719,8 @@ namespace WindowsFormsApplication1
 			this.panel1.ResumeLayout(false);
 			this.panel27.ResumeLayout(false);
 			this.panel36.ResumeLayout(false);
+			this.panel37.ResumeLayout(false);
+			this.panel38.ResumeLayout(false);
 			this.panel18.ResumeLayout(false);
 			this.panel32.ResumeLayout(false);
 			this.panel25.ResumeLayout(false);
@@ -1733,8 +1756,14 @@ namespace WindowsFormsApplication1
 			this.panel18.Resize += new System.EventHandler(this.panel18_Resize);
 			this.panel31.Resize += new System.EventHandler(this.panel31_Resize);
 			this.panel32.Resize += new System.EventHandler(this.panel32_Resize);
+			// A project opened from the command line is laid out before the window has its real
+			// size, so the shared bar's state is computed again once it is shown.
+			this.Shown += new System.EventHandler(this.panel32_Resize);
 		}
 
 		#endregion
+
+		private System.Windows.Forms.Panel panel37;
+		private System.Windows.Forms.Panel panel38;
 	}
 }

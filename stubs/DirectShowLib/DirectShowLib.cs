@@ -1,9 +1,15 @@
 // Stand-in for DirectShowLib: a silent player. RenderFile reads the duration through NAudio and a
 // Stopwatch stands in for playback, so position and seeking behave without any audio output.
+// When a running playback reaches the end, a timer thread posts the message that SetNotifyWindow
+// named to that window, as DirectShow does with PostMessage. Mono has no user32, so the message
+// goes into the window thread's queue through Mono's own Windows Forms PostMessage (XplatUI), and
+// the window procedure receives it from the message loop.
 using System;
 using System.Diagnostics;
 using System.IO;
 using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
 using NAudio.Wave;
 
 namespace DirectShowLib
@@ -75,6 +81,9 @@ namespace DirectShowLib
         private readonly Stopwatch clock = new Stopwatch();
         private double duration;
         private double startPosition;
+        private System.Threading.Timer endTimer;
+        private IntPtr notifyWindow;
+        private int notifyMessage;
 
         public int RenderFile(string file, string playList)
         {
@@ -104,23 +113,28 @@ namespace DirectShowLib
         public int Run()
         {
             clock.Start();
+            ArmEndTimer();
             return S_OK;
         }
 
         public int Pause()
         {
             clock.Stop();
+            ArmEndTimer();
             return S_OK;
         }
 
         public int Stop()
         {
             clock.Stop();
+            ArmEndTimer();
             return S_OK;
         }
 
         public int SetNotifyWindow(IntPtr hwnd, int lMsg, IntPtr lInstanceData)
         {
+            notifyWindow = hwnd;
+            notifyMessage = lMsg;
             return S_OK;
         }
 
@@ -156,6 +170,27 @@ namespace DirectShowLib
                 clock.Restart();
             else
                 clock.Reset();
+            ArmEndTimer();
+        }
+
+        /// <summary>While the clock runs, the timer is due when the position reaches the duration.</summary>
+        private void ArmEndTimer()
+        {
+            if (endTimer == null)
+                endTimer = new System.Threading.Timer(PostEndOfStream);
+            double position;
+            get_CurrentPosition(out position);
+            endTimer.Change(clock.IsRunning ? (long)Math.Ceiling((duration - position) * 1000) : Timeout.Infinite, Timeout.Infinite);
+        }
+
+        private void PostEndOfStream(object state)
+        {
+            if (!clock.IsRunning || notifyWindow == IntPtr.Zero)
+                return;
+            Type xplatUI = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+            Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+            xplatUI.GetMethod("PostMessage", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+                .Invoke(null, new object[] { notifyWindow, Enum.ToObject(msg, notifyMessage), IntPtr.Zero, IntPtr.Zero });
         }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Resources;
@@ -71,6 +73,27 @@ public class MainWindowTests
         Assert.NotEqual(Text("StringMainMenuTransport02", "en"), Ui.Get<ToolStripMenuItem>(lForm, "playToolStripMenuItem").Text);
         Ui.Click(lForm, "languageToolStripMenuItem_Click", "systemToolStripMenuItem");
         Assert.Equal(CultureInfo.InstalledUICulture, Thread.CurrentThread.CurrentUICulture);
+        Ui.Close(lForm);
+    }
+
+    [Fact]
+    public void HelpAddresses_GoToXdgOpen()
+    {
+        string lDir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), lLog = Path.Combine(lDir, "log"), lPath = Environment.GetEnvironmentVariable("PATH");
+        Directory.CreateDirectory(lDir);
+        File.WriteAllText(Path.Combine(lDir, "xdg-open"), "#!/bin/sh\necho \"$@\" >> " + lLog + "\n");
+        Process.Start("chmod", "+x " + Path.Combine(lDir, "xdg-open")).WaitForExit();
+        Environment.SetEnvironmentVariable("PATH", lDir + ":" + lPath);
+        MainForm lForm = Ui.NewWindow();
+        string[] lHandlers = { "onTheWebToolStripMenuItem_Click", "contactIDALTechnicalSupportToolStripMenuItem_Click" };
+        for (int i = 0; i < lHandlers.Length; i++)
+        {
+            Ui.Click(lForm, lHandlers[i]);
+            for (int lWait = 0; lWait < 100 && (!File.Exists(lLog) || File.ReadAllLines(lLog).Length <= i); lWait++)
+                Thread.Sleep(50);
+        }
+        Environment.SetEnvironmentVariable("PATH", lPath);
+        Assert.Equal(new[] { MainForm.IDALWebAdress, "mailto:" + MainForm.IDALEmailTechSupportAdress + "?subject=" + Uri.EscapeDataString(Text("StringIDALEmailTechSupportSubject", CultureInfo.CurrentUICulture.Name)) }, File.ReadAllLines(lLog));
         Ui.Close(lForm);
     }
 

@@ -72,6 +72,24 @@ public class OutputTests
     }
 
     [Fact]
+    public void PlaybackToTheEnd_StopsThroughTheWindowProcedure_AndGoesBackToWherePlayStarted()
+    {
+        MainForm lForm = Ui.NewProject(Ui.Wav(2));
+        AudioPlayBackDirectShow lPlayer = Ui.Get<AudioPlayBackDirectShow>(lForm, "MainAudioPlayer");
+        lPlayer.Position = 1.7;
+        Ui.Set(lForm, "ActualPlayerPosition", 1.7);
+        Ui.Click(lForm, "toolStripButton21_Click", "toolStripButtonPlay");
+        for (int i = 0; i < 100 && lPlayer.Status == PlayState.Running; i++)
+        {
+            System.Threading.Thread.Sleep(20);
+            Application.DoEvents();
+        }
+        Assert.Equal(PlayState.Paused, lPlayer.Status);
+        Assert.Equal(1.7, lPlayer.Position, 3);
+        Ui.Close(lForm);
+    }
+
+    [Fact]
     public void RealTimeOutput_SendsTheValueBetweenTwoLinearEvents()
     {
         MainForm lForm = Ui.NewProject(Ui.Wav(4));

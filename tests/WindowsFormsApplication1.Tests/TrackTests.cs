@@ -26,6 +26,37 @@ public class TrackTests
     }
 
     [Fact]
+    public void ProjectOpenedBeforeTheWindowShows_ScrollsHeadersAndTracksTogetherWithTheSharedBarOnly()
+    {
+        string lWav = Ui.Wav(2), lFile = System.IO.Path.ChangeExtension(lWav, ".scp");
+        MainForm lForm = Ui.NewProject(lWav);
+        for (int i = 0; i < 5; i++)
+            Ui.AddTrack(lForm, new ClassDeviceDimmer());
+        Ui.Call(lForm, "SaveProject", lFile);
+        Ui.Close(lForm);
+
+        // As from the command line: the constructor opens the project before the window shows.
+        lForm = new MainForm();
+        Ui.Answer(() => Ui.Call(lForm, "GenericOpenProject", lFile));
+        lForm.Show();
+        Application.DoEvents();
+        VScrollBar lBar = Ui.Get<VScrollBar>(lForm, "vScrollBar1");
+        Assert.True(lBar.Enabled);
+        lBar.Value = lBar.Maximum - lBar.LargeChange + 1;
+        Panel lHeaders = Ui.Get<Panel>(lForm, "panel32"), lTracks = Ui.Get<Panel>(lForm, "panel18");
+        Assert.True(lHeaders.Controls.Cast<Control>().Min(c => c.Top) < 0);
+        Assert.Equal(lHeaders.Controls.Cast<Control>().Select(c => c.Top), lTracks.Controls.Cast<Control>().Select(c => c.Top));
+        // The lists' own bars lie past the right edge of the parents that clip them.
+        foreach (Panel lList in new[] { lHeaders, lTracks })
+        {
+            Assert.True(lList.VerticalScroll.Visible);
+            Assert.False(lList.HorizontalScroll.Visible);
+            Assert.True(lList.ClientSize.Width >= lList.Parent.ClientSize.Width);
+        }
+        Ui.Close(lForm);
+    }
+
+    [Fact]
     public void DimmerLevel_GoesToTheSelectedEventsOnly()
     {
         MainForm lForm = Ui.NewProject(Ui.Wav(2));
