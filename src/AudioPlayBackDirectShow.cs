@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using DirectShowLib;
 
@@ -70,12 +71,14 @@ namespace WindowsFormsApplication1
             {
                 double CurrentPos = 0.0;
                 // IMediaPosition reports time in seconds as a double, not in 100 ns units.
-                mediaPosition.get_CurrentPosition(out CurrentPos);
+                if (mediaPosition != null)
+                    mediaPosition.get_CurrentPosition(out CurrentPos);
                 return CurrentPos; 
             }
             set
             {
-                mediaPosition.put_CurrentPosition(value);
+                if (mediaPosition != null)
+                    mediaPosition.put_CurrentPosition(value);
             }
         }
 
@@ -84,7 +87,8 @@ namespace WindowsFormsApplication1
             get
             {
                 double mediaDuration = 0.0;
-                mediaPosition.get_Duration(out mediaDuration);
+                if (mediaPosition != null)
+                    mediaPosition.get_Duration(out mediaDuration);
                 return mediaDuration;
                 }
         }
@@ -145,9 +149,21 @@ namespace WindowsFormsApplication1
 
         public void Close()
         {
-            // Only a running graph is stopped. A paused one is left paused and keeps its position.
-            if (currentState == PlayState.Running)
-                this.Stop();
+            // The graph is stopped in any state, since Stop leaves it paused and cued, then it
+            // stops notifying the owner window and is released with the media file it holds.
+            if (mediaControl == null)
+                return;
+            mediaControl.Stop();
+            currentState = PlayState.Stopped;
+            mediaEventEx.SetNotifyWindow(IntPtr.Zero, 0, IntPtr.Zero);
+            if (Marshal.IsComObject(graphBuilder))
+                Marshal.ReleaseComObject(graphBuilder);
+            graphBuilder = null;
+            mediaControl = null;
+            mediaEventEx = null;
+            basicAudio = null;
+            mediaSeeking = null;
+            mediaPosition = null;
         }
 
     }

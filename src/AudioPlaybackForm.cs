@@ -198,6 +198,7 @@ namespace WindowsFormsApplication1
                     !Enum.IsDefined(typeof(TypesOfFile), Media_Type) || Media_Type == 0)
                 {
                     // Reached when a format value is zero or has no member in its enum.
+                    readerStream.Close();
                     return null;
                 }
                 volumeStream = new WaveChannel32(readerStream);
@@ -214,6 +215,7 @@ namespace WindowsFormsApplication1
                      !Enum.IsDefined(typeof(ChannelsOfFile), Media_Channels) || Media_Channels == 0 ||
                      !Enum.IsDefined(typeof(TypesOfFile), Media_Type) || Media_Type == 0)
                 {
+                    readerStream.Close();
                     return null;
                 }
                 var convertWaveStream = WaveFormatConversionStream.CreatePcmStream(readerStream);
@@ -223,10 +225,12 @@ namespace WindowsFormsApplication1
                 Media_BitDepth = (BitDepthOfFile)convertWaveStream.WaveFormat.BitsPerSample;
                 if (!Enum.IsDefined(typeof(BitDepthOfFile), Media_BitDepth) || Media_BitDepth == 0)
                 {
+                    blockAlignedStream.Close();
+                    readerStream.Close();
                     return null;
                 }
                 volumeStream = new WaveChannel32(blockAlignedStream);
-                TotalFileLength = readerStream.Length * 2;
+                TotalFileLength = volumeStream.Length;
             }
             else
             {
@@ -243,9 +247,9 @@ namespace WindowsFormsApplication1
             int ms = 0;
             double d = 0;
 
-            // Example: 10,584,000 bytes at 44100 Hz, 2 channels and 4 bytes per sample gives 30
-            // seconds.
-            d = (double)TotalFileLength / (int)Media_SampleRate / (int)Media_Channels / 4; // in seconds
+            // The 32-bit float stream is always stereo. Example: 10,584,000 bytes at 44100 Hz, 2
+            // channels and 4 bytes per sample gives 30 seconds.
+            d = (double)TotalFileLength / (int)Media_SampleRate / volumeStream.WaveFormat.Channels / 4; // in seconds
             // Example: d = 3725.5 is shown as 01:02:05,500.
             h = (int)(d / 3600);
             m = (int)((d - (h * 3600)) / 60);
