@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.IO.Ports;
 using System.Threading;
 
@@ -10,9 +12,9 @@ namespace WindowsFormsApplication1
         const int ThreadSleepValue = 50;
 
         /// <summary>
-        /// Static, so every instance shares one port and each constructor replaces it.
+        /// Each instance has its own port.
         /// </summary>
-        private static SerialPort fMySerialPort;
+        private SerialPort fMySerialPort;
 
         private Thread fSend_DMXThread;
         private volatile bool fdone = false;
@@ -113,6 +115,12 @@ namespace WindowsFormsApplication1
 
         public void StartSendDMXThread()
         {
+            // A thread still running is ended first, so only one thread writes to the port.
+            if (fSend_DMXThread != null)
+            {
+                fdone = true;
+                fSend_DMXThread.Join();
+            }
             fSend_DMXThread = new Thread(WriteDMXData);
             fdone = false;
             fSend_DMXThread.Start();
@@ -122,19 +130,38 @@ namespace WindowsFormsApplication1
         {
             while (!fdone)
             {
-                //SEND BREAK & MAB
-                fMySerialPort.BreakState = true;
-                // Raising and then dropping the break gives the line reset and mark-after-break
-                // that must come before every DMX frame; dropping it too soon can shorten the
-                // break below what fixtures detect.
-                fMySerialPort.BreakState = false;
+                try
+                {
+                    //SEND BREAK & MAB
+                    fMySerialPort.BreakState = true;
+                    // Raising and then dropping the break gives the line reset and
+                    // mark-after-break that must come before every DMX frame. Each is held for at
+                    // least a millisecond, well above the 88 and 8 microseconds fixtures detect.
+                    Thread.Sleep(1);
+                    fMySerialPort.BreakState = false;
+                    Thread.Sleep(1);
 
-                //SEND DMX START CODE AND DATA
-                fMySerialPort.Write(fSend_StartCodeBuffer, 0, 1);
+                    //SEND DMX START CODE AND DATA
+                    fMySerialPort.Write(fSend_StartCodeBuffer, 0, 1);
 
-                // All 512 slots go out every pass, so a fixture keeps its last level only as long
-                // as this loop keeps running.
-                fMySerialPort.Write(fSend_DMXDatabuffer, 0, fSend_DMXDatabuffer.Length);
+                    // All 512 slots go out every pass, so a fixture keeps its last level only as
+                    // long as this loop keeps running.
+                    fMySerialPort.Write(fSend_DMXDatabuffer, 0, fSend_DMXDatabuffer.Length);
+                }
+                catch (TimeoutException)
+                {
+                    // The frame is dropped; the next pass sends a whole one again.
+                }
+                catch (InvalidOperationException)
+                {
+                    // The port is not open: the thread ends instead of the program.
+                    return;
+                }
+                catch (IOException)
+                {
+                    // The interface is gone: the thread ends instead of the program.
+                    return;
+                }
 
                 Thread.Sleep(ThreadSleepValue);
             }

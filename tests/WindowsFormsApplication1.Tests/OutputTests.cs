@@ -104,6 +104,9 @@ public class OutputTests
         Ui.Call(lForm, "SendADMXTrameInRealTime", 20);
         byte[] lSlots = Ui.Get<byte[]>(Ui.Get<object>(lForm, "MyDMXDevice"), "fSend_DMXDatabuffer");
         Assert.Equal(new byte[] { 150, 0, 0, 25 }, new[] { lSlots[2], lSlots[6], lSlots[7], lSlots[8] });
+        // With its port closed, the send loop ends by itself instead of throwing on the thread
+        // that runs it, which would end the program.
+        Ui.Call(Ui.Get<object>(lForm, "MyDMXDevice"), "WriteDMXData");
         Ui.Get<ToolStripMenuItem>(lForm, "realTimeDMXOutputToolStripMenuItem").Checked = false;
         Ui.Close(lForm);
     }
