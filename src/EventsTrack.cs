@@ -62,6 +62,17 @@ namespace	WindowsFormsApplication1
 			if(disposing && components != null)
 				components.Dispose();
 			
+			if(disposing)
+			 {
+				// The pens, brushes, font and paths hold GDI handles, so they go with the control.
+				foreach(IDisposable aDrawingObject in new IDisposable[] { GraphPen1, GraphPen2, GraphPen3, GraphPen4, MyBrush1, MyBrush2, MyBrush3, MyBrush4, MyBrush5, MyBrush6, MyBrush7, GraphFont, GridGraph, ProgressGraph })
+					aDrawingObject.Dispose();
+				foreach(GraphicsPath aPath in ProgressGraphsRelay)
+					aPath.Dispose();
+				FreeListOfEventPoint();
+				FreeRGBProgressRec();
+			 }
+			
 			base.Dispose(disposing);
 		}
 		

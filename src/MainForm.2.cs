@@ -191,11 +191,11 @@ namespace WindowsFormsApplication1
 				AudioPlaybackForm AudioDlg = new AudioPlaybackForm();
 				AudioDlg.fileName = aAudioFilePath;
 
-				MyProject.AudioFileName = aAudioFilePath;
-				// The peak file and sample rate are only read if the analysis dialog returns OK.
-				// Otherwise an error is shown and false is returned.
+				// The audio path, peak file and sample rate are only taken if the analysis dialog
+				// returns OK. Otherwise an error is shown and false is returned.
 				if (AudioDlg.ShowDialog(this) == DialogResult.OK)
 				{
+					MyProject.AudioFileName = aAudioFilePath;
 					//read the part file associated with the audio file
 					ReadPeakFile(aAudioFilePath);
 
@@ -206,6 +206,7 @@ namespace WindowsFormsApplication1
 				else
 				{
                     MessageBox.Show(TextStrings.StringMediaFileErrorMsg01, AssemblyTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					AudioDlg.Dispose();
 					return false;
 				}
 				AudioDlg.Dispose();
@@ -380,7 +381,7 @@ namespace WindowsFormsApplication1
 		{
 			if ((PeakData != null) && (PeakData.Length > 0))
 			{
-				PeakData.Initialize();
+				PeakData = null;
 				MySampleRate = SampleRateOfFile.UNKNOWN;
 				MaxNumOfStep = 0;
 			}

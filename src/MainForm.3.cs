@@ -77,14 +77,14 @@ namespace WindowsFormsApplication1
                         // Flag2 turns on at the first endpoint met in list order and off at the
                         // second, so every event between them is selected and every event outside
                         // is cleared. The anchor is left unchanged, so repeated Shift clicks
-                        // extend from the same point. If the clicked event is the anchor, Flag2
-                        // turns on and off on that one event, so only it stays selected.
+                        // extend from the same point. If the clicked event is the anchor, it is
+                        // both endpoints, so Flag2 stays off and only that event stays selected.
                         bool Flag2 = false;
                         for (int i = 1; (i <= aDevice.ListOfEvents.Count); i++)
                         {
                             if ((object.ReferenceEquals(aDevice.ListOfEvents[(i - 1)], aEvent) || (object.ReferenceEquals(aDevice.ListOfEvents[(i - 1)], this.LastSelectedEvent))))
                             {
-                                Flag2 = (!(Flag2));
+                                Flag2 = (!(Flag2)) && !object.ReferenceEquals(aEvent, this.LastSelectedEvent);
                                 aDevice.ListOfEvents[(i - 1)].Selected = true;
                             }
                             else

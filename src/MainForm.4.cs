@@ -774,14 +774,14 @@ namespace WindowsFormsApplication1
                         {
                             lEventIndex = -1;
                             // Each pass removes the last event on the track whose position is
-                            // greater than MaxNumOfStep, then scans again. It stops when a pass
-                            // finds none. An event exactly at MaxNumOfStep is kept. The check uses
-                            // MaxNumOfStep as it stands after the new file opened.
+                            // MaxNumOfStep or more, past the last step, then scans again. It stops
+                            // when a pass finds none. The check uses MaxNumOfStep as it stands
+                            // after the new file opened.
                             do
                             {
                                 for (int lCptListOfEvents = 1; lCptListOfEvents <= MyProject.DMXDevicesList[lCptListOfSimpleDevices - 1].ListOfEvents.Count; lCptListOfEvents++)
                                 {
-                                    if (MyProject.DMXDevicesList[lCptListOfSimpleDevices - 1].ListOfEvents[lCptListOfEvents - 1].Position > MaxNumOfStep)
+                                    if (MyProject.DMXDevicesList[lCptListOfSimpleDevices - 1].ListOfEvents[lCptListOfEvents - 1].Position >= MaxNumOfStep)
                                     {
                                         lEventIndex = lCptListOfEvents;
                                     }
@@ -805,7 +805,7 @@ namespace WindowsFormsApplication1
                         {
                             for (int lCptListOfRelayEvents = 1; lCptListOfRelayEvents <= MyProject.Relay.ListOfEvents.Count; lCptListOfRelayEvents++)
                             {
-                                if (MyProject.Relay.ListOfEvents[lCptListOfRelayEvents - 1].Position > MaxNumOfStep)
+                                if (MyProject.Relay.ListOfEvents[lCptListOfRelayEvents - 1].Position >= MaxNumOfStep)
                                 {
                                     lEventIndex = lCptListOfRelayEvents;
                                 }

@@ -414,11 +414,11 @@ namespace WindowsFormsApplication1
 		/// <summary>Read peak file and compute normalize peakValue</summary>
 		private bool ReadPeakFile(string aFileName)
 		{
-				// Returns false without touching the current waveform data when the file does not
-				// exist. Otherwise the old data is freed before the new bytes are loaded.
-				if (File.Exists(aFileName)) {
+				// Returns false without touching the current waveform data when the peak file does
+				// not exist. Otherwise the old data is freed before the new bytes are loaded.
+				string PeakFile = Path.ChangeExtension(aFileName, ".pk2");
+				if (File.Exists(PeakFile)) {
 					FreeWaveFormData();
-					string PeakFile = Path.ChangeExtension(aFileName, ".pk2");
 					// read the entire file into a byte array
 					PeakData = File.ReadAllBytes(PeakFile);
 					return true;

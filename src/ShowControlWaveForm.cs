@@ -192,9 +192,10 @@ double aStepRef, double aSampleRateRef, double aSamplePerPixelMinRef)
             double multiplier = StepViewZoom;
             if (MyHorizontalViewZoom > 2)
             {
-                // zoom/4 uses integer division, so zoom 8 through 11 all multiply by 2.
+                // zoom/4 uses integer division, so zoom 8 through 11 all multiply by 2, and zoom 3
+                // multiplies by 1 as zoom 4 does.
                 multiplier = ((double)MyStepRef * 5 * (double)MySampleRateRef / (MyHorizontalViewZoom * (double)MySamplePerPixelMinRef));
-                multiplier *= MyHorizontalViewZoom / 4;
+                multiplier *= System.Math.Max(1, MyHorizontalViewZoom / 4);
             }
             // inc is FromPosition's offset inside the current grid interval, so grid lines stay
             // fixed to the timeline while scrolling. For example, with multiplier 50 and
@@ -249,6 +250,13 @@ double aStepRef, double aSampleRateRef, double aSamplePerPixelMinRef)
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                // The paths, pens, brushes and font hold GDI handles, so they go with the control.
+                GridGraph.Dispose(); LeftWaveFormGraph.Dispose(); RightWaveFormGraph.Dispose();
+                GraphPen1.Dispose(); GraphPen2.Dispose(); GraphPen3.Dispose();
+                GraphBrush1.Dispose(); GraphBrush2.Dispose(); GraphFont.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -48,6 +48,9 @@ public class EventTests
         lClick(null, new MouseEventArgs(MouseButtons.Left, 1, (int)(20 * lPixels) + (int)(lPixels / 2), 30, 0));
         Assert.Equal(new[] { 20 }, Selected(lDevice));
         Ui.Set(lForm, "IsShiftKey", true);
+        // A Shift click on the anchor itself selects only the anchor.
+        lClick(null, new MouseEventArgs(MouseButtons.Left, 1, (int)(20 * lPixels) + (int)(lPixels / 2), 30, 0));
+        Assert.Equal(new[] { 20 }, Selected(lDevice));
         lClick(null, new MouseEventArgs(MouseButtons.Left, 1, (int)(40 * lPixels) + (int)(lPixels / 2) + 4, 30, 0));
         Assert.Equal(new[] { 20, 30, 40 }, Selected(lDevice));
         Ui.Set(lForm, "IsShiftKey", false);

@@ -26,7 +26,18 @@ public class ProjectTests
         Assert.Equal("00:00:02:000", Ui.Get<Label>(lForm, "label2").Text);
         Assert.NotNull(Ui.Project(lForm).Relay);
         Assert.True(Ui.Get<ToolStripButton>(lForm, "toolStripButtonPlay").Enabled);
+        // Audio with no peak file beside it leaves the loaded peaks as they are.
+        byte[] lLoaded = Ui.Get<byte[]>(lForm, "PeakData");
+        Assert.False((bool)Ui.Call(lForm, "ReadPeakFile", Ui.Wav(1)));
+        Assert.Same(lLoaded, Ui.Get<byte[]>(lForm, "PeakData"));
         Ui.Close(lForm);
+
+        // The analysed stream is always stereo, so a mono WAV's length comes from its own rate.
+        using (AudioPlaybackForm lDialog = new AudioPlaybackForm { fileName = Ui.Wav(2, aChannels: 1) })
+        {
+            lDialog.ShowDialog();
+            Assert.Contains(": 00:00:02,000 ", Ui.Get<Label>(lDialog, "label4").Text);
+        }
     }
 
     static MainForm ProjectWithEvents(string aWav)
@@ -92,7 +103,11 @@ public class ProjectTests
     [Fact]
     public void ShorterAudio_TrimsTheEventsPastItsEnd()
     {
-        MainForm lForm = ProjectWithEvents(Ui.Wav(4));
+        string lWav = Ui.Wav(4);
+        MainForm lForm = ProjectWithEvents(lWav);
+        // Audio that cannot be analysed leaves the project's audio file as it was.
+        Ui.Answer(() => Ui.Click(lForm, "changeAudioFileToolStripMenuItem_Click"), Ui.Press("OK"), Ui.File(Ui.Wav(2, aRate: 22050)), Ui.Press("OK"), Ui.Press("OK"));
+        Assert.Equal(lWav, Ui.Project(lForm).AudioFileName);
         Ui.Answer(() => Ui.Click(lForm, "changeAudioFileToolStripMenuItem_Click"), Ui.Press("OK"), Ui.File(Ui.Wav(2)));
         // Two seconds hold 39 steps of 50 ms: the events at steps 50 and 70 go.
         Assert.Equal(39, Ui.Get<int>(lForm, "MaxNumOfStep"));

@@ -148,17 +148,18 @@ static class Ui
         return Get<ClassEvent>(aForm, "LastSelectedEvent");
     }
 
-    /// <summary>A stereo 16-bit 44.1 kHz WAV whose left and right samples swing at these levels.</summary>
-    public static string Wav(double aSeconds, double aLeft = 0.5, double aRight = 0.25)
+    /// <summary>A 16-bit WAV, stereo 44.1 kHz unless asked, whose left and right samples swing at these levels.</summary>
+    public static string Wav(double aSeconds, double aLeft = 0.5, double aRight = 0.25, int aChannels = 2, int aRate = 44100)
     {
         string lPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".wav");
-        using (WaveFileWriter lWriter = new WaveFileWriter(lPath, new WaveFormat(44100, 16, 2)))
+        using (WaveFileWriter lWriter = new WaveFileWriter(lPath, new WaveFormat(aRate, 16, aChannels)))
         {
-            for (int i = 0; i < (int)(aSeconds * 44100); i++)
+            for (int i = 0; i < (int)(aSeconds * aRate); i++)
             {
                 int lSign = (i / 50) % 2 == 0 ? 1 : -1;
                 lWriter.WriteSample((float)(lSign * aLeft));
-                lWriter.WriteSample((float)(lSign * aRight));
+                if (aChannels > 1)
+                    lWriter.WriteSample((float)(lSign * aRight));
             }
         }
         return lPath;
