@@ -57,12 +57,12 @@ namespace WindowsFormsApplication1
         //
         public int StartCreateWaveForm()
         {
-            // Returns 0 on success, 1 when there is no file name, and 2 when the file cannot be
-            // opened as supported audio.
+            // Returns a TypesOfError value: NOFILE when there is no file name, and UNSUPPORTED
+            // when the file cannot be opened as supported audio.
             progressBar1.Value = 0;
             if (string.IsNullOrEmpty(fileName))
             {
-                return 1;
+                return (int)TypesOfError.NOFILE;
             }
             bool bCreatePeakFile = true;
             string PeakFileName = Path.ChangeExtension(fileName, peak_extension);
@@ -71,7 +71,7 @@ namespace WindowsFormsApplication1
                 bCreatePeakFile = false;
                 // The header is 26 bytes, laid out as in CreateFilePeak. A shorter file leaves
                 // zeros here, fails the marker test and is rebuilt.
-                byte[] data = new byte[26];
+                byte[] data = new byte[(int)TypesHeaderLenght.HL_PK2];
                 FileStream peakFile = File.OpenRead(PeakFileName);
                 peakFile.Read(data, 0, data.Length);
                 peakFile.Close();
@@ -163,7 +163,7 @@ namespace WindowsFormsApplication1
             mainOutputStream = CreateInputStream(fileName);
             if (mainOutputStream == null)
             {
-                return 2;
+                return (int)TypesOfError.UNSUPPORTED;
             }
             if (bCreatePeakFile)
             {
@@ -172,7 +172,7 @@ namespace WindowsFormsApplication1
                 ReadWaveForm();
                 CreateFilePeak();
             }
-            return 0;
+            return (int)TypesOfError.NOERROR;
         }
         //
         public string fileName;
@@ -395,7 +395,7 @@ namespace WindowsFormsApplication1
         {
             // Any nonzero status closes the dialog with Abort.
             int playbackstartstatus = StartCreateWaveForm();
-            if (playbackstartstatus == 0)
+            if (playbackstartstatus == (int)TypesOfError.NOERROR)
             {
                 this.DialogResult = DialogResult.OK;
             }

@@ -31,10 +31,7 @@ namespace	WindowsFormsApplication1
 		private	GraphicsPath	GridGraph = new GraphicsPath();
 		
 		private	GraphicsPath	ProgressGraph = new GraphicsPath();
-		/// <summary>
-		/// The array length must equal RelayCount.
-		/// </summary>
-		private	GraphicsPath[]	ProgressGraphsRelay = new GraphicsPath[8];
+		private	GraphicsPath[]	ProgressGraphsRelay = new GraphicsPath[RelayCount];
 		
 		public	int	DrawedSimpleDevice = 1;
 		public	string	NameOfDrawedSimpleDevice = "";

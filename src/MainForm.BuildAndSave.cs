@@ -347,10 +347,10 @@ namespace WindowsFormsApplication1
                 MyFileData[3] = ((byte)(ShowControlMarkHeader[3]));
 
                 //Show Version is "1.00"
-                MyFileData[4] = ((byte)("1.00"[0]));
-                MyFileData[5] = ((byte)("1.00"[1]));
-                MyFileData[6] = ((byte)("1.00"[2]));
-                MyFileData[7] = ((byte)("1.00"[3]));
+                MyFileData[4] = ((byte)(FileShowVersion[0]));
+                MyFileData[5] = ((byte)(FileShowVersion[1]));
+                MyFileData[6] = ((byte)(FileShowVersion[2]));
+                MyFileData[7] = ((byte)(FileShowVersion[3]));
 
                 // The step count is stored in the last four header bytes (508 to 511), split
                 // through TypeIntToWord. Header bytes 8 to 507 stay zero.
@@ -415,7 +415,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void SetCursorAtMousePosition(MouseEventArgs e)
         {
-            this.MainAudioPlayer.Position = ((e.X + hScrollBar1.Value) * MainAudioPlayer.Duration / (((this.PeakData.Length - 26) / 2) / this.HorizontalViewZoom));
+            this.MainAudioPlayer.Position = ((e.X + hScrollBar1.Value) * MainAudioPlayer.Duration / (((this.PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2) / this.HorizontalViewZoom));
             ActualPlayerPosition = this.MainAudioPlayer.Position;
         }
 
@@ -538,7 +538,7 @@ namespace WindowsFormsApplication1
                 {
                     using (StreamWriter OutFile = File.CreateText(NameOfProjectFile))
                     {
-                        OutFile.WriteLine("SCP21.01");
+                        OutFile.WriteLine(ProjectFileMarker + FileProjectVersion01);
                         OutFile.WriteLine(ProjectFileIdentify);
                         OutFile.WriteLine(Assembly.GetExecutingAssembly().GetName().Version.ToString());
                         OutFile.WriteLine("************");

@@ -758,7 +758,7 @@ namespace WindowsFormsApplication1
 				LastProjectFilesList.Remove(aProjectFilePath);
 
 				// Truncate size of the list to 5 element.
-				if (LastProjectFilesList.Count >= 5) LastProjectFilesList.RemoveAt(4);
+				if (LastProjectFilesList.Count >= LastProjectFilesListMax) LastProjectFilesList.RemoveAt(LastProjectFilesListMax - 1);
 			}
 
 			// Add Last File open on top.

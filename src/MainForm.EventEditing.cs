@@ -164,7 +164,7 @@ namespace WindowsFormsApplication1
                     // before the zoom division. For example, PeakData.Length 2026 gives 1000
                     // pixels at zoom 1 and 500 at zoom 2. At zoom 2, a position halfway through
                     // the track gives 250.
-                    double lActualPos = ((double)MainAudioPlayer.Position) * (double)((PeakData.Length - 26) / 2 / ((double)HorizontalViewZoom)) / (double)MainAudioPlayer.Duration;
+                    double lActualPos = ((double)MainAudioPlayer.Position) * (double)((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2 / ((double)HorizontalViewZoom)) / (double)MainAudioPlayer.Duration;
                     // Subtracting half the scrollbar width puts the cursor in the middle of the
                     // visible area rather than at its left edge.
                     int lNewPos = (int)(lActualPos) - (hScrollBar1.Width / 2);
@@ -298,7 +298,7 @@ namespace WindowsFormsApplication1
             {
                 if ((TrackIsSelected()) && (MainAudioPlayer != null))
                 {
-                    double lActualPos = ((double)MainAudioPlayer.Position) * (double)((PeakData.Length - 26) / 2 / ((double)HorizontalViewZoom)) / (double)MainAudioPlayer.Duration;
+                    double lActualPos = ((double)MainAudioPlayer.Position) * (double)((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2 / ((double)HorizontalViewZoom)) / (double)MainAudioPlayer.Duration;
                     int lLocalPosition = (int)(lActualPos) - (int)hScrollBar1.Value;
                     // An event under the cursor blocks adding. In that case the handler only
                     // records the history step.
@@ -326,7 +326,7 @@ namespace WindowsFormsApplication1
                             // This is the number of whole steps the audio spans: total samples /
                             // rate / StepRef. MySampleRate is cast to int here. A cursor step at
                             // or beyond the count adds nothing.
-                            int MaxStepCount = (int)(((double)(PeakData.Length - 26) / 2) * (double)SamplePerPixelMinRef / (int)MySampleRate / (double)StepRef);
+                            int MaxStepCount = (int)(((double)(PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2) * (double)SamplePerPixelMinRef / (int)MySampleRate / (double)StepRef);
                             if (lXPos < MaxStepCount)
                             {
                                 AddAndSetNewEvent(lXPos, LastSelectedDevice);
@@ -351,7 +351,7 @@ namespace WindowsFormsApplication1
             {
                 if ((TrackIsSelected()) && (MainAudioPlayer != null))
                 {
-                    double lActualPos = ((double)MainAudioPlayer.Position) * (double)((PeakData.Length - 26) / 2 / ((double)HorizontalViewZoom)) / (double)MainAudioPlayer.Duration;
+                    double lActualPos = ((double)MainAudioPlayer.Position) * (double)((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2 / ((double)HorizontalViewZoom)) / (double)MainAudioPlayer.Duration;
                     int lLocalPosition = (int)(lActualPos) - (int)hScrollBar1.Value;
 
                     //Verify if a Event is selected if not "add" item is enabled
@@ -698,7 +698,7 @@ namespace WindowsFormsApplication1
             {
                 // The paste step comes from the play cursor, with the same pixel, sample and step
                 // arithmetic as adding an event.
-                double lActualPos = ((double)MainAudioPlayer.Position) * (double)((PeakData.Length - 26) / 2 / ((double)HorizontalViewZoom)) / (double)MainAudioPlayer.Duration;
+                double lActualPos = ((double)MainAudioPlayer.Position) * (double)((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2 / ((double)HorizontalViewZoom)) / (double)MainAudioPlayer.Duration;
                 int lLocalPosition = (int)(lActualPos) - (int)hScrollBar1.Value;
                 double lfirstSample = (((double)hScrollBar1.Value) * ((double)SamplePerPixelMinRef * (double)HorizontalViewZoom)) + ((double)lLocalPosition * ((double)SamplePerPixelMinRef * (double)HorizontalViewZoom));
                 int lXPos = (int)(lfirstSample / ((double)MySampleRate) / ((double)StepRef));

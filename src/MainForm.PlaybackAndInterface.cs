@@ -107,10 +107,10 @@ namespace WindowsFormsApplication1
 							// current zoom. For example, a 200 s track drawn 40000 px wide gives
 							// 0.005 s per pixel, so an 800 px page moves 4 s.
 							if ((MainAudioPlayer.Position + (TrackOfAudioVisual.Width * (MainAudioPlayer.Duration /
-								(((PeakData.Length - 26) / 2) / HorizontalViewZoom)))) <= MainAudioPlayer.Duration)
+								(((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2) / HorizontalViewZoom)))) <= MainAudioPlayer.Duration)
 							{
                                 MainAudioPlayer.Position = MainAudioPlayer.Position + (TrackOfAudioVisual.Width * (MainAudioPlayer.Duration /
-									(((PeakData.Length - 26) / 2) / HorizontalViewZoom)));
+									(((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2) / HorizontalViewZoom)));
 							}
 							else
 							{
@@ -134,10 +134,10 @@ namespace WindowsFormsApplication1
 							}
 
 							if ((MainAudioPlayer.Position - (TrackOfAudioVisual.Width * (MainAudioPlayer.Duration /
-								(((PeakData.Length - 26) / 2) / HorizontalViewZoom)))) >= 0)
+								(((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2) / HorizontalViewZoom)))) >= 0)
 							{
                                 MainAudioPlayer.Position = MainAudioPlayer.Position - (TrackOfAudioVisual.Width * (MainAudioPlayer.Duration /
-									(((PeakData.Length - 26) / 2) / HorizontalViewZoom)));
+									(((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2) / HorizontalViewZoom)));
 							}
 							else
 							{
@@ -244,7 +244,7 @@ namespace WindowsFormsApplication1
                 // Number of steps in the track is waveform pixels at zoom 1 times samples per
                 // pixel, divided by the sample rate (giving seconds), divided by StepRef. For
                 // example, 20000 px * 441 / 44100 = 200 s, and 200 / 0.5 = 400 steps.
-                MaxNumOfStep = (int)((PeakData.Length - 26) / 2d * SamplePerPixelMinRef / (int)MySampleRate / StepRef);
+                MaxNumOfStep = (int)((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2d * SamplePerPixelMinRef / (int)MySampleRate / StepRef);
 
 				//generation du nom par defaut d'un fichier de show
 				DefaultShowControlFilePath = Path.ChangeExtension(aAudioFilePath, MainForm.ShowControlFile_extension);
@@ -528,13 +528,13 @@ namespace WindowsFormsApplication1
 			{
 				// The waveform control is as wide as its panel, or as wide as the waveform itself
 				// when the waveform is narrower.
-				if (((PeakData.Length - 26) / 2) / HorizontalViewZoom > MyShowCtrlWaveForm.Parent.Width)
+				if (((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2) / HorizontalViewZoom > MyShowCtrlWaveForm.Parent.Width)
 				{
 					MyShowCtrlWaveForm.Width = MyShowCtrlWaveForm.Parent.Width;
 				}
 				else
 				{
-					MyShowCtrlWaveForm.Width = ((PeakData.Length - 26) / 2) / HorizontalViewZoom;
+					MyShowCtrlWaveForm.Width = ((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2) / HorizontalViewZoom;
 				}
 			}
 			ForceRedrawAllTrackEvents(hScrollBar1.Value);
@@ -549,11 +549,11 @@ namespace WindowsFormsApplication1
 		{
 			if (MyShowCtrlWaveForm != null)
 			{
-				if (((PeakData.Length - 26) / 2) / HorizontalViewZoom > MyShowCtrlWaveForm.Parent.Width)
+				if (((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2) / HorizontalViewZoom > MyShowCtrlWaveForm.Parent.Width)
 				{
 					// Maximum is the waveform width minus the visible width, so the last scroll
 					// position shows the end of the waveform flush with the panel edge.
-					hScrollBar1.Maximum = (((PeakData.Length - 26) / 2) / HorizontalViewZoom) - MyShowCtrlWaveForm.Parent.Width;
+					hScrollBar1.Maximum = (((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2) / HorizontalViewZoom) - MyShowCtrlWaveForm.Parent.Width;
 					hScrollBar1.Enabled = true;
 				}
 				else

@@ -342,7 +342,7 @@ namespace WindowsFormsApplication1
 					// pixels. For example, 20026 bytes at zoom 2 give 5000 pixels, so at 30 s of a
 					// 60 s track the column is 2500. Integer division happens before the multiply,
 					// so the width is truncated first.
-					double position = (MainAudioPlayer.Position * ((PeakData.Length - 26) / 2 / HorizontalViewZoom) / MainAudioPlayer.Duration);
+					double position = (MainAudioPlayer.Position * ((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2 / HorizontalViewZoom) / MainAudioPlayer.Duration);
 					// Subtracting the scroll offset turns the absolute column into one relative to
 					// the visible area. A negative result means the playhead is scrolled off to
 					// the left.
@@ -389,7 +389,7 @@ namespace WindowsFormsApplication1
 			if (this.MyShowCtrlWaveForm != null & this.hScrollBar1.Enabled) {
 				// This uses the same pixel mapping as the timer tick, so the scroll value and the
 				// cursor agree on the playhead column.
-				double position = (double)MainAudioPlayer.Position * ((this.PeakData.Length - 26) / 2 / this.HorizontalViewZoom) / MainAudioPlayer.Duration;
+				double position = (double)MainAudioPlayer.Position * ((this.PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2 / this.HorizontalViewZoom) / MainAudioPlayer.Duration;
 				int ScrollValue = (int)position;
 				// Tracking keeps the playhead at half the scrollbar width. The view scrolls only
 				// once the cursor has moved past that midpoint, so the view does not jump while
@@ -479,13 +479,13 @@ namespace WindowsFormsApplication1
 			MyShowCtrlWaveForm.aWaveFormName = System.IO.Path.GetFileName(MyProject.AudioFileName);
 			// The control is never wider than its parent. A longer waveform stays at parent width
 			// and is drawn from a scroll offset, while a shorter one takes its exact pixel width.
-			if ((PeakData.Length - 26) / 2 / this.HorizontalViewZoom > aParentPanel.Width)
+			if ((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2 / this.HorizontalViewZoom > aParentPanel.Width)
 			{
 				MyShowCtrlWaveForm.Width = aParentPanel.Width;
 			}
 			else
 			{
-				MyShowCtrlWaveForm.Width = (PeakData.Length - 26) / 2 / this.HorizontalViewZoom;
+				MyShowCtrlWaveForm.Width = (PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2 / this.HorizontalViewZoom;
 			}
 			MyShowCtrlWaveForm.Height = WaveFormViewHeight;
 			MyShowCtrlWaveForm.Top = 0;
