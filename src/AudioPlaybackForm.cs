@@ -297,7 +297,7 @@ namespace WindowsFormsApplication1
         //
         public void ReadWaveForm()
         {
-            bytesPerSample = (mainOutputStream.WaveFormat.BitsPerSample / 1) * mainOutputStream.WaveFormat.Channels;
+            bytesPerSample = mainOutputStream.WaveFormat.BitsPerSample * mainOutputStream.WaveFormat.Channels;
             waveData = new byte[samplesPerPixel * bytesPerSample];
             // Rewinds so the peaks cover the whole track.
             mainOutputStream.Position = 0;
@@ -309,7 +309,7 @@ namespace WindowsFormsApplication1
 
             while (bytesRead != 0)
             {
-                iCurentPositionInPercent = (int)(((((mainOutputStream.Position)) * 100)) / (mainOutputStream.Length)); // в процентах
+                iCurentPositionInPercent = (int)(mainOutputStream.Position * 100 / mainOutputStream.Length); // в процентах
                 // Keeps the progress bar from receiving a value above its maximum.
                 if (iCurentPositionInPercent <= progressBar1.Maximum)
                 {

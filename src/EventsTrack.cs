@@ -251,15 +251,13 @@ namespace	WindowsFormsApplication1
 				 }
 			 }
 			
-			String	aStr = NameOfDrawedSimpleDevice;
-			
-			StringSize = e.Graphics.MeasureString(aStr, GraphFont);
+			StringSize = e.Graphics.MeasureString(NameOfDrawedSimpleDevice, GraphFont);
 			
 			if(ShowInfos)
 			 {
 				e.Graphics.FillRectangle(MyBrush4, 1,1, StringSize.Width, StringSize.Height);
 				e.Graphics.DrawRectangle(GraphPen4, 1,1, StringSize.Width, StringSize.Height);
-				e.Graphics.DrawString(aStr, GraphFont, MyBrush5, GraphPoint);
+				e.Graphics.DrawString(NameOfDrawedSimpleDevice, GraphFont, MyBrush5, GraphPoint);
 			 }
 		}
 		
@@ -446,7 +444,7 @@ namespace	WindowsFormsApplication1
 							if(IsFirst)
 								ListOfPoints.Add(new Point((int)FY, (int)FX1));
 							
-							if((int)((ClassEventDimmer)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).EventProgress == (int)TypesOfEventProgress.EP_NONE)
+							if(((ClassEventDimmer)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).EventProgress == TypesOfEventProgress.EP_NONE)
 								ListOfPoints.Add(new Point((int)FX, (int)FX1));
 							
 							ListOfPoints.Add(new Point((int)FX, (int)FY2));
@@ -466,7 +464,7 @@ namespace	WindowsFormsApplication1
 							
 							if(i == LinkDevice.ListOfEvents.Count)
 							 {
-								if((int)((ClassEventDimmer)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).EventProgress == (int)TypesOfEventProgress.EP_NONE)
+								if(((ClassEventDimmer)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).EventProgress == TypesOfEventProgress.EP_NONE)
 									ListOfPoints.Add(new Point((int)FX, (int)FX1));
 								
 								ListOfPoints.Add(new Point((int)FX, (int)FY2));
@@ -543,7 +541,7 @@ namespace	WindowsFormsApplication1
 								// An event at position 0 has no predecessor, so the lead-in
 								// segment takes its own colour.
 								if(LinkDevice.ListOfEvents[i-1].Position == 0)
-									AccumlatorColor = Color.FromArgb(MaxDMXValue, (int)((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).RValue, (int)((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).GValue, (int)((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).BValue);
+									AccumlatorColor = Color.FromArgb(MaxDMXValue, ((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).RValue, ((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).GValue, ((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).BValue);
 								
 								switch(((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).EventProgress)
 								 {
@@ -555,7 +553,7 @@ namespace	WindowsFormsApplication1
 										break;
 									
 									case TypesOfEventProgress.EP_LINEAR:
-										AddRGBProgressRec(LX + 6, LX_1 + 6, AccumlatorColor, Color.FromArgb(MaxDMXValue, (int)((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).RValue, (int)((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).GValue, (int)((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).BValue));
+										AddRGBProgressRec(LX + 6, LX_1 + 6, AccumlatorColor, Color.FromArgb(MaxDMXValue, ((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).RValue, ((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).GValue, ((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).BValue));
 										break;
 									
 									default:
@@ -570,7 +568,7 @@ namespace	WindowsFormsApplication1
 							ListOfSelectedEventPoint[ListOfSelectedEventPoint.Count - 1] = LinkDevice.ListOfEvents[i-1].Selected;
 						
 						if(LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1] is ClassEventRGB)
-							AccumlatorColor = Color.FromArgb(MaxDMXValue, (int)((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).RValue, (int)((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).GValue, (int)((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).BValue);
+							AccumlatorColor = Color.FromArgb(MaxDMXValue, ((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).RValue, ((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).GValue, ((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).BValue);
 					 }
 					else
 					 {
@@ -581,7 +579,7 @@ namespace	WindowsFormsApplication1
 							LX_1 = LX - MyFromPosition;
 							LX_1 = LX_1 + (int)(AddedHorizontalStep / 2) - 6;
 							
-							AccumlatorColor = Color.FromArgb(MaxDMXValue, (int)((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).RValue, (int)((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).GValue, (int)((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).BValue);
+							AccumlatorColor = Color.FromArgb(MaxDMXValue, ((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).RValue, ((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).GValue, ((ClassEventRGB)LinkDevice.ListOfEvents[i-1].ListOfDeviceState[DrawedSimpleDevice-1]).BValue);
 						 }
 					 }
 				 }
@@ -649,7 +647,7 @@ namespace	WindowsFormsApplication1
 						X1 -= MyFromPosition;
 						X1 = X1 + (int)(AddedHorizontalStep / 2) - 6;
 						
-						C1 = Color.FromArgb(MaxDMXValue, (int)((ClassEventRGB)LinkDevice.ListOfEvents[BeginToIndex - 1].ListOfDeviceState[DrawedSimpleDevice-1]).RValue, (int)((ClassEventRGB)LinkDevice.ListOfEvents[BeginToIndex - 1].ListOfDeviceState[DrawedSimpleDevice-1]).GValue, (int)((ClassEventRGB)LinkDevice.ListOfEvents[BeginToIndex - 1].ListOfDeviceState[DrawedSimpleDevice-1]).BValue);
+						C1 = Color.FromArgb(MaxDMXValue, ((ClassEventRGB)LinkDevice.ListOfEvents[BeginToIndex - 1].ListOfDeviceState[DrawedSimpleDevice-1]).RValue, ((ClassEventRGB)LinkDevice.ListOfEvents[BeginToIndex - 1].ListOfDeviceState[DrawedSimpleDevice-1]).GValue, ((ClassEventRGB)LinkDevice.ListOfEvents[BeginToIndex - 1].ListOfDeviceState[DrawedSimpleDevice-1]).BValue);
 					 }
 					else
 						X1 = this.Width;
@@ -660,7 +658,7 @@ namespace	WindowsFormsApplication1
 						X2 -= MyFromPosition;
 						X2 = X2 + (int)(AddedHorizontalStep / 2) - 6;
 						
-						C2 = Color.FromArgb(MaxDMXValue, (int)((ClassEventRGB)LinkDevice.ListOfEvents[BeginFromIndex - 1].ListOfDeviceState[DrawedSimpleDevice-1]).RValue, (int)((ClassEventRGB)LinkDevice.ListOfEvents[BeginFromIndex - 1].ListOfDeviceState[DrawedSimpleDevice-1]).GValue, (int)((ClassEventRGB)LinkDevice.ListOfEvents[BeginFromIndex - 1].ListOfDeviceState[DrawedSimpleDevice-1]).BValue);
+						C2 = Color.FromArgb(MaxDMXValue, ((ClassEventRGB)LinkDevice.ListOfEvents[BeginFromIndex - 1].ListOfDeviceState[DrawedSimpleDevice-1]).RValue, ((ClassEventRGB)LinkDevice.ListOfEvents[BeginFromIndex - 1].ListOfDeviceState[DrawedSimpleDevice-1]).GValue, ((ClassEventRGB)LinkDevice.ListOfEvents[BeginFromIndex - 1].ListOfDeviceState[DrawedSimpleDevice-1]).BValue);
 					 }
 					else
 						X2 = -(MyFromPosition + 6 + 1);
@@ -847,11 +845,11 @@ namespace	WindowsFormsApplication1
 			Color	Col1 = Color.FromArgb(MaxDMXValue, NC1, NC2, NC3);
 			Color	Col2 = Color.FromArgb(MaxDMXValue, NC4, NC5, NC6);
 			
-			aGraph.AddRectangle(new RectangleF((float)PX1, (float)-1, (float)(PX2 - PX1), (float)Height));
+			aGraph.AddRectangle(new RectangleF(PX1, -1, PX2 - PX1, Height));
 			
 			aGraph.CloseFigure();
 			
-			ListOfRGBGradient.Add(new LinearGradientBrush(new RectangleF((float)PX1, (float)-1, (float)(PX2 - PX1), (float)(Height - 16)), Col1, Col2, LinearGradientMode.Horizontal));
+			ListOfRGBGradient.Add(new LinearGradientBrush(new RectangleF(PX1, -1, PX2 - PX1, Height - 16), Col1, Col2, LinearGradientMode.Horizontal));
 		}
 	 }
 }

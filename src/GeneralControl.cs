@@ -209,7 +209,7 @@ namespace WindowsFormsApplication1
                         SimpleControlsPanel.Controls[i - 1] is DimmerControl)
                     {
 
-                        ((DimmerControl)SimpleControlsPanel.Controls[i - 1]).trackBar1.Value = (int)((ClassEventDimmer)aEventRequest.ListOfDeviceState[i - 1]).Value;
+                        ((DimmerControl)SimpleControlsPanel.Controls[i - 1]).trackBar1.Value = ((ClassEventDimmer)aEventRequest.ListOfDeviceState[i - 1]).Value;
                         ((DimmerControl)SimpleControlsPanel.Controls[i - 1]).SetProgessType(((DimmerControl)SimpleControlsPanel.Controls[i - 1]).button3, ((ClassEventDimmer)aEventRequest.ListOfDeviceState[i - 1]).EventProgress);
 
 
@@ -222,7 +222,7 @@ namespace WindowsFormsApplication1
                         SimpleControlsPanel.Controls[i - 1] is RGBControl)
                     {
                         ((RGBControl)SimpleControlsPanel.Controls[i - 1]).colorChooser1.Color = Color.FromArgb(255,
-                            (int)((ClassEventRGB)aEventRequest.ListOfDeviceState[i - 1]).RValue, (int)((ClassEventRGB)aEventRequest.ListOfDeviceState[i - 1]).GValue, (int)((ClassEventRGB)aEventRequest.ListOfDeviceState[i - 1]).BValue);
+                            ((ClassEventRGB)aEventRequest.ListOfDeviceState[i - 1]).RValue, ((ClassEventRGB)aEventRequest.ListOfDeviceState[i - 1]).GValue, ((ClassEventRGB)aEventRequest.ListOfDeviceState[i - 1]).BValue);
                         ((RGBControl)SimpleControlsPanel.Controls[i - 1]).SetProgessType(((RGBControl)SimpleControlsPanel.Controls[i - 1]).button3, ((ClassEventRGB)aEventRequest.ListOfDeviceState[i - 1]).EventProgress);
                         ((RGBControl)SimpleControlsPanel.Controls[i - 1]).colorChooser1.Refresh();
                     }

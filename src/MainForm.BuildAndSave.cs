@@ -595,14 +595,14 @@ namespace WindowsFormsApplication1
                                 if ((MyProject.DMXDevicesList[(i - 1)].SimpleDevicesList[(j - 1)] is ClassDeviceDimmer))
                                 {
                                     OutFile.WriteLine(((ClassDeviceDimmer)(MyProject.DMXDevicesList[(i - 1)].SimpleDevicesList[(j - 1)])).Name);
-                                    OutFile.WriteLine(((int)(((ClassDeviceDimmer)(MyProject.DMXDevicesList[(i - 1)].SimpleDevicesList[(j - 1)])).Channel)));
+                                    OutFile.WriteLine(((ClassDeviceDimmer)(MyProject.DMXDevicesList[(i - 1)].SimpleDevicesList[(j - 1)])).Channel);
                                 }
                                 if ((MyProject.DMXDevicesList[(i - 1)].SimpleDevicesList[(j - 1)] is ClassDeviceRGB))
                                 {
                                     OutFile.WriteLine(((ClassDeviceRGB)(MyProject.DMXDevicesList[(i - 1)].SimpleDevicesList[(j - 1)])).Name);
-                                    OutFile.WriteLine(((int)(((ClassDeviceRGB)(MyProject.DMXDevicesList[(i - 1)].SimpleDevicesList[(j - 1)])).R)));
-                                    OutFile.WriteLine(((int)(((ClassDeviceRGB)(MyProject.DMXDevicesList[(i - 1)].SimpleDevicesList[(j - 1)])).G)));
-                                    OutFile.WriteLine(((int)(((ClassDeviceRGB)(MyProject.DMXDevicesList[(i - 1)].SimpleDevicesList[(j - 1)])).B)));
+                                    OutFile.WriteLine(((ClassDeviceRGB)(MyProject.DMXDevicesList[(i - 1)].SimpleDevicesList[(j - 1)])).R);
+                                    OutFile.WriteLine(((ClassDeviceRGB)(MyProject.DMXDevicesList[(i - 1)].SimpleDevicesList[(j - 1)])).G);
+                                    OutFile.WriteLine(((ClassDeviceRGB)(MyProject.DMXDevicesList[(i - 1)].SimpleDevicesList[(j - 1)])).B);
                                 }
                             }
                             OutFile.WriteLine(MyProject.DMXDevicesList[(i - 1)].ListOfEvents.Count);
@@ -623,14 +623,14 @@ namespace WindowsFormsApplication1
                                         // Enums and bytes are written as integers. Each state
                                         // writes its type name, then its values, then
                                         // EventProgress.
-                                        OutFile.WriteLine(((int)(((ClassEventDimmer)(MyProject.DMXDevicesList[(i - 1)].ListOfEvents[(j - 1)].ListOfDeviceState[(k - 1)])).Value)));
+                                        OutFile.WriteLine(((ClassEventDimmer)(MyProject.DMXDevicesList[(i - 1)].ListOfEvents[(j - 1)].ListOfDeviceState[(k - 1)])).Value);
                                         OutFile.WriteLine(((int)(((ClassEventDimmer)(MyProject.DMXDevicesList[(i - 1)].ListOfEvents[(j - 1)].ListOfDeviceState[(k - 1)])).EventProgress)));
                                     }
                                     if (MyProject.DMXDevicesList[(i - 1)].ListOfEvents[(j - 1)].ListOfDeviceState[(k - 1)] is ClassEventRGB)
                                     {
-                                        OutFile.WriteLine(((int)(((ClassEventRGB)(MyProject.DMXDevicesList[(i - 1)].ListOfEvents[(j - 1)].ListOfDeviceState[(k - 1)])).RValue)));
-                                        OutFile.WriteLine(((int)(((ClassEventRGB)(MyProject.DMXDevicesList[(i - 1)].ListOfEvents[(j - 1)].ListOfDeviceState[(k - 1)])).GValue)));
-                                        OutFile.WriteLine(((int)(((ClassEventRGB)(MyProject.DMXDevicesList[(i - 1)].ListOfEvents[(j - 1)].ListOfDeviceState[(k - 1)])).BValue)));
+                                        OutFile.WriteLine(((ClassEventRGB)(MyProject.DMXDevicesList[(i - 1)].ListOfEvents[(j - 1)].ListOfDeviceState[(k - 1)])).RValue);
+                                        OutFile.WriteLine(((ClassEventRGB)(MyProject.DMXDevicesList[(i - 1)].ListOfEvents[(j - 1)].ListOfDeviceState[(k - 1)])).GValue);
+                                        OutFile.WriteLine(((ClassEventRGB)(MyProject.DMXDevicesList[(i - 1)].ListOfEvents[(j - 1)].ListOfDeviceState[(k - 1)])).BValue);
                                         OutFile.WriteLine(((int)(((ClassEventRGB)(MyProject.DMXDevicesList[(i - 1)].ListOfEvents[(j - 1)].ListOfDeviceState[(k - 1)])).EventProgress)));
                                     }                                    
                                 }

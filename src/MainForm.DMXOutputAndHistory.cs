@@ -698,9 +698,7 @@ namespace WindowsFormsApplication1
 		/// </summary>
 		public bool AddStepHisto(string aActionStr)
 		{
-			bool Resultat = false;
-
-			Resultat = AddHisto(this.MyProject, aActionStr);
+			bool Resultat = AddHisto(this.MyProject, aActionStr);
 		
 			AffectStateOfInterface();
 

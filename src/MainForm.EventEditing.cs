@@ -36,8 +36,8 @@ namespace WindowsFormsApplication1
             // Edit menu
             editToolStripMenuItem1.Text = TextStrings.StringMainMenuEdit01;
             newTrackToolStripMenuItem.Text = TextStrings.StringMainMenuEdit02;
-            undoToolStripMenuItem.Text = undoToolStripMenuItem.Text = TextStrings.StringMainMenuEdit13;
-            redoToolStripMenuItem.Text = redoToolStripMenuItem.Text = TextStrings.StringMainMenuEdit14;
+            undoToolStripMenuItem.Text = TextStrings.StringMainMenuEdit13;
+            redoToolStripMenuItem.Text = TextStrings.StringMainMenuEdit14;
             cutToolStripMenuItem1.Text = TextStrings.StringMainMenuEdit03;
             copyToolStripMenuItem1.Text = TextStrings.StringMainMenuEdit04;
             pasteToolStripMenuItem1.Text = TextStrings.StringMainMenuEdit05;
@@ -164,7 +164,7 @@ namespace WindowsFormsApplication1
                     // before the zoom division. For example, PeakData.Length 2026 gives 1000
                     // pixels at zoom 1 and 500 at zoom 2. At zoom 2, a position halfway through
                     // the track gives 250.
-                    double lActualPos = ((double)MainAudioPlayer.Position) * (double)((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2 / ((double)HorizontalViewZoom)) / (double)MainAudioPlayer.Duration;
+                    double lActualPos = MainAudioPlayer.Position * ((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2 / (double)HorizontalViewZoom) / MainAudioPlayer.Duration;
                     // Subtracting half the scrollbar width puts the cursor in the middle of the
                     // visible area rather than at its left edge.
                     int lNewPos = (int)(lActualPos) - (hScrollBar1.Width / 2);
@@ -175,7 +175,7 @@ namespace WindowsFormsApplication1
                     {
                         if (lNewPos <= hScrollBar1.Maximum)
                         {
-                            hScrollBar1.Value = (int)lNewPos;
+                            hScrollBar1.Value = lNewPos;
                         }
                         else
                         {
@@ -253,7 +253,7 @@ namespace WindowsFormsApplication1
                     {
                         LastSelectedDevice.ListOfEvents[lCptListOfEvents - 1].Selected = true;
                     }
-                    ForceRedrawAllTrackEvents((int)this.hScrollBar1.Value);
+                    ForceRedrawAllTrackEvents(this.hScrollBar1.Value);
                 }
             }
             AffectStateOfInterface();
@@ -298,11 +298,11 @@ namespace WindowsFormsApplication1
             {
                 if ((TrackIsSelected()) && (MainAudioPlayer != null))
                 {
-                    double lActualPos = ((double)MainAudioPlayer.Position) * (double)((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2 / ((double)HorizontalViewZoom)) / (double)MainAudioPlayer.Duration;
-                    int lLocalPosition = (int)(lActualPos) - (int)hScrollBar1.Value;
+                    double lActualPos = MainAudioPlayer.Position * ((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2 / (double)HorizontalViewZoom) / MainAudioPlayer.Duration;
+                    int lLocalPosition = (int)lActualPos - hScrollBar1.Value;
                     // An event under the cursor blocks adding. In that case the handler only
                     // records the history step.
-                    ClassEvent lEvent = GetEventAtPositionX(lLocalPosition + (int)hScrollBar1.Value, GetEventTrackId(LastSelectedDevice));
+                    ClassEvent lEvent = GetEventAtPositionX(lLocalPosition + hScrollBar1.Value, GetEventTrackId(LastSelectedDevice));
 
                     //Verify if a Event is selected if not add a new one
                     if (lEvent == null)
@@ -314,11 +314,11 @@ namespace WindowsFormsApplication1
                         // SamplePerPixelMinRef * HorizontalViewZoom, it becomes a sample index.
                         // For example, pixel 250, 100 samples per pixel and zoom 2 give sample
                         // 50000.
-                        double lfirstSample = (((double)hScrollBar1.Value) * ((double)SamplePerPixelMinRef * (double)HorizontalViewZoom)) + ((double)lLocalPosition * ((double)SamplePerPixelMinRef * (double)HorizontalViewZoom));
+                        double lfirstSample = (hScrollBar1.Value * (SamplePerPixelMinRef * HorizontalViewZoom)) + (lLocalPosition * (SamplePerPixelMinRef * HorizontalViewZoom));
                         // Samples divided by the sample rate give seconds, and seconds divided by
                         // StepRef give the step index, truncated toward zero. For example, 50000
                         // samples at 44100 Hz with StepRef 0.1 give step 11.
-                        int lXPos = (int)(lfirstSample / ((double)MySampleRate) / ((double)StepRef));
+                        int lXPos = (int)(lfirstSample / (double)MySampleRate / StepRef);
                         //Verify if there is other Event in same position
                         ClassEvent lEvent2 = GetEventAtStepX(lXPos, GetEventTrackId(LastSelectedDevice));
                         if (lEvent2 == null)
@@ -326,13 +326,13 @@ namespace WindowsFormsApplication1
                             // This is the number of whole steps the audio spans: total samples /
                             // rate / StepRef. MySampleRate is cast to int here. A cursor step at
                             // or beyond the count adds nothing.
-                            int MaxStepCount = (int)(((double)(PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2) * (double)SamplePerPixelMinRef / (int)MySampleRate / (double)StepRef);
+                            int MaxStepCount = (int)(((double)(PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2) * SamplePerPixelMinRef / (int)MySampleRate / StepRef);
                             if (lXPos < MaxStepCount)
                             {
                                 AddAndSetNewEvent(lXPos, LastSelectedDevice);
                             }
                         }
-                        ForceRedrawAllTrackEvents((int)this.hScrollBar1.Value);
+                        ForceRedrawAllTrackEvents(this.hScrollBar1.Value);
                     }
                 }
             }
@@ -351,11 +351,11 @@ namespace WindowsFormsApplication1
             {
                 if ((TrackIsSelected()) && (MainAudioPlayer != null))
                 {
-                    double lActualPos = ((double)MainAudioPlayer.Position) * (double)((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2 / ((double)HorizontalViewZoom)) / (double)MainAudioPlayer.Duration;
-                    int lLocalPosition = (int)(lActualPos) - (int)hScrollBar1.Value;
+                    double lActualPos = MainAudioPlayer.Position * ((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2 / (double)HorizontalViewZoom) / MainAudioPlayer.Duration;
+                    int lLocalPosition = (int)lActualPos - hScrollBar1.Value;
 
                     //Verify if a Event is selected if not "add" item is enabled
-                    ClassEvent lEvent = GetEventAtPositionX(lLocalPosition + (int)hScrollBar1.Value, GetEventTrackId(LastSelectedDevice));
+                    ClassEvent lEvent = GetEventAtPositionX(lLocalPosition + hScrollBar1.Value, GetEventTrackId(LastSelectedDevice));
                     if (lEvent == null)
                     {
                         addEventToolStripMenuItem1.Enabled = true;
@@ -659,7 +659,7 @@ namespace WindowsFormsApplication1
                             }
                         }
                         //Redraw all events
-                        GetEventTrackId(LastSelectedDevice).DrawGridFromZero((int)hScrollBar1.Value, HorizontalViewZoom, StepRef, (int)MySampleRate, SamplePerPixelMinRef);
+                        GetEventTrackId(LastSelectedDevice).DrawGridFromZero(hScrollBar1.Value, HorizontalViewZoom, StepRef, (int)MySampleRate, SamplePerPixelMinRef);
                         GetEventTrackId(LastSelectedDevice).Refresh();
                         //Update GC value
                         if (lNewEventFirst != null)
@@ -698,10 +698,10 @@ namespace WindowsFormsApplication1
             {
                 // The paste step comes from the play cursor, with the same pixel, sample and step
                 // arithmetic as adding an event.
-                double lActualPos = ((double)MainAudioPlayer.Position) * (double)((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2 / ((double)HorizontalViewZoom)) / (double)MainAudioPlayer.Duration;
-                int lLocalPosition = (int)(lActualPos) - (int)hScrollBar1.Value;
-                double lfirstSample = (((double)hScrollBar1.Value) * ((double)SamplePerPixelMinRef * (double)HorizontalViewZoom)) + ((double)lLocalPosition * ((double)SamplePerPixelMinRef * (double)HorizontalViewZoom));
-                int lXPos = (int)(lfirstSample / ((double)MySampleRate) / ((double)StepRef));
+                double lActualPos = MainAudioPlayer.Position * ((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2 / (double)HorizontalViewZoom) / MainAudioPlayer.Duration;
+                int lLocalPosition = (int)lActualPos - hScrollBar1.Value;
+                double lfirstSample = (hScrollBar1.Value * (SamplePerPixelMinRef * HorizontalViewZoom)) + (lLocalPosition * (SamplePerPixelMinRef * HorizontalViewZoom));
+                int lXPos = (int)(lfirstSample / (double)MySampleRate / StepRef);
 
                 PasteEventsData(lXPos);
             }
@@ -828,10 +828,10 @@ namespace WindowsFormsApplication1
                 {
                     // The waveform is redrawn from the new PeakData at the current scroll value
                     // and zoom.
-                    MyShowCtrlWaveForm.DrawPeakFromZero((int)hScrollBar1.Value, MyShowCtrlWaveForm.Parent.Width, HorizontalViewZoom, PeakData, StepRef, (int)MySampleRate, SamplePerPixelMinRef);
+                    MyShowCtrlWaveForm.DrawPeakFromZero(hScrollBar1.Value, MyShowCtrlWaveForm.Parent.Width, HorizontalViewZoom, PeakData, StepRef, (int)MySampleRate, SamplePerPixelMinRef);
                     MyShowCtrlWaveForm.Parent.Refresh();
                 }
-                ForceRedrawAllTrackEvents((int)this.hScrollBar1.Value);
+                ForceRedrawAllTrackEvents(this.hScrollBar1.Value);
             }
             AffectStateOfInterface();
         }

@@ -230,7 +230,7 @@ namespace WindowsFormsApplication1
 
                 // Splits the duration into h:m:s:ms for the label. For example, 3725.4 s gives
                 // 3725 s and 400 ms, which is 1 h, 2 min, 5 s, shown as "01:02:05:400".
-                int totalSecond = (int)((int)(MainAudioPlayer.Duration));
+                int totalSecond = (int)MainAudioPlayer.Duration;
                 int dmilliSecond = (int)((MainAudioPlayer.Duration - totalSecond) * 1000);
 
                 int iHour = totalSecond / 3600;
@@ -646,11 +646,11 @@ namespace WindowsFormsApplication1
 								// Ctrl+Add zooms in, because false halves the zoom. Ctrl+Subtract
 								// zooms out.
 								this.ActiveControl = TrackOfAudioVisual;
-								ZoomInOut(Convert.ToBoolean(false));
+								ZoomInOut(false);
 								break;
 							case Keys.Subtract:
 								this.ActiveControl = TrackOfAudioVisual;
-								ZoomInOut(Convert.ToBoolean(true));
+								ZoomInOut(true);
 								break;
 							default:
 								break;
@@ -755,27 +755,27 @@ namespace WindowsFormsApplication1
 				toolStripSeparator14.Visible = true;
 				if (LastProjectFilesList.Count > 0)
 				{
-					ToolStripMenuItemFile1.Text = (string)LastProjectFilesList[0];
+					ToolStripMenuItemFile1.Text = LastProjectFilesList[0];
 					ToolStripMenuItemFile1.Visible = true;
 				}
 				if (LastProjectFilesList.Count > 1)
 				{
-					ToolStripMenuItemFile2.Text = (string)LastProjectFilesList[1];
+					ToolStripMenuItemFile2.Text = LastProjectFilesList[1];
 					ToolStripMenuItemFile2.Visible = true;
 				}
 				if (LastProjectFilesList.Count > 2)
 				{
-					ToolStripMenuItemFile3.Text = (string)LastProjectFilesList[2];
+					ToolStripMenuItemFile3.Text = LastProjectFilesList[2];
 					ToolStripMenuItemFile3.Visible = true;
 				}
 				if (LastProjectFilesList.Count > 3)
 				{
-					ToolStripMenuItemFile4.Text = (string)LastProjectFilesList[3];
+					ToolStripMenuItemFile4.Text = LastProjectFilesList[3];
 					ToolStripMenuItemFile4.Visible = true;
 				}
 				if (LastProjectFilesList.Count > 4)
 				{
-					ToolStripMenuItemFile5.Text = (string)LastProjectFilesList[4];
+					ToolStripMenuItemFile5.Text = LastProjectFilesList[4];
 					ToolStripMenuItemFile5.Visible = true;
 				}
 			}
@@ -830,7 +830,7 @@ namespace WindowsFormsApplication1
 
 				//controle du zoom
 				this.panel27.Enabled = true;
-				if (HorizontalViewZoom < (4096))
+				if (HorizontalViewZoom < 4096)
 				{
 					zoomToolStripMenuItem2.Enabled = true;
 					button1.Enabled = true;
@@ -841,7 +841,7 @@ namespace WindowsFormsApplication1
 					button1.Enabled = false;
 				}
 
-				if (HorizontalViewZoom > (1))
+				if (HorizontalViewZoom > 1)
 				{
 					zoomToolStripMenuItem1.Enabled = true;
 					button2.Enabled = true;

@@ -100,7 +100,7 @@ namespace WindowsFormsApplication1
 					}
 				}
 				// If there was no Title attribute, or if the Title attribute was the empty string, return the .exe name
-				return System.IO.Path.GetFileNameWithoutExtension(Assembly.GetExecutingAssembly().CodeBase);;
+				return System.IO.Path.GetFileNameWithoutExtension(Assembly.GetExecutingAssembly().CodeBase);
 			}
 		}
 
@@ -389,7 +389,7 @@ namespace WindowsFormsApplication1
 			if (this.MyShowCtrlWaveForm != null & this.hScrollBar1.Enabled) {
 				// This uses the same pixel mapping as the timer tick, so the scroll value and the
 				// cursor agree on the playhead column.
-				double position = (double)MainAudioPlayer.Position * ((this.PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2 / this.HorizontalViewZoom) / MainAudioPlayer.Duration;
+				double position = MainAudioPlayer.Position * ((this.PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2 / this.HorizontalViewZoom) / MainAudioPlayer.Duration;
 				int ScrollValue = (int)position;
 				// Tracking keeps the playhead at half the scrollbar width. The view scrolls only
 				// once the cursor has moved past that midpoint, so the view does not jump while

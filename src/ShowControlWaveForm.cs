@@ -187,14 +187,14 @@ double aStepRef, double aSampleRateRef, double aSamplePerPixelMinRef)
             float GraphxLeft = 0;
             float GraphyLeft = 0;
             // This gives pixels between grid lines.
-            double StepViewZoom = ((double)MyStepRef * (double)MySampleRateRef / (MyHorizontalViewZoom * (double)MySamplePerPixelMinRef));
+            double StepViewZoom = (MyStepRef * MySampleRateRef / (MyHorizontalViewZoom * MySamplePerPixelMinRef));
             double GraphxLeftPotential = 0;
             double multiplier = StepViewZoom;
             if (MyHorizontalViewZoom > 2)
             {
                 // zoom/4 uses integer division, so zoom 8 through 11 all multiply by 2, and zoom 3
                 // multiplies by 1 as zoom 4 does.
-                multiplier = ((double)MyStepRef * 5 * (double)MySampleRateRef / (MyHorizontalViewZoom * (double)MySamplePerPixelMinRef));
+                multiplier = (MyStepRef * 5 * MySampleRateRef / (MyHorizontalViewZoom * MySamplePerPixelMinRef));
                 multiplier *= System.Math.Max(1, MyHorizontalViewZoom / 4);
             }
             // inc is FromPosition's offset inside the current grid interval, so grid lines stay
@@ -206,10 +206,10 @@ double aStepRef, double aSampleRateRef, double aSamplePerPixelMinRef)
             int mem = (int)((multiplier) * mystep);
             int inc = MyFromPosition - mem;
 
-            GraphxRight = (float)(-1 - inc);
-            GraphxLeft = (float)(-1 - inc);
+            GraphxRight = -1 - inc;
+            GraphxLeft = -1 - inc;
 
-            GraphyLeft = (float)(-1);
+            GraphyLeft = -1;
             GridGraph.AddLine(GraphxLeft, GraphyLeft, GraphxLeft, GraphyLeft);//Add the first invisble lne;
             for (int i = 1; i <= (Width / multiplier) + 1; i++)
             {
