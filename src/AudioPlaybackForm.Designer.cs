@@ -98,7 +98,7 @@ namespace WindowsFormsApplication1
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "WaveForm Build Process";
             this.Shown += new System.EventHandler(this.AudioPlaybackForm_Shown);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.AudioPlaybackForm_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -290,7 +290,7 @@ namespace WindowsFormsApplication1
             }
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void AudioPlaybackForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             CloseWaveOut();
         }

@@ -97,7 +97,7 @@ namespace	WindowsFormsApplication1
 			this.DoubleBuffered = true;
 			this.Name = "EventsTrack";
 			this.Size = new System.Drawing.Size(64, 64);
-			this.Paint += new System.Windows.Forms.PaintEventHandler(this.DMXEventsTrack_Paint);
+			this.Paint += new System.Windows.Forms.PaintEventHandler(this.EventsTrack_Paint);
 			this.ResumeLayout(false);
 		}
 		
@@ -197,7 +197,7 @@ namespace	WindowsFormsApplication1
 				MyBrush7 = new SolidBrush(SystemColors.ControlDark);
 			 }
 		 }
-		 private void	DMXEventsTrack_Paint(object sender, PaintEventArgs e)
+		 private void	EventsTrack_Paint(object sender, PaintEventArgs e)
 		{
 			// DrawGridFromZero only records parameters. Geometry is rebuilt here using the Width
 			// and Height of that moment, so after a resize IsDrawed must be cleared for the

@@ -53,17 +53,17 @@ namespace WindowsFormsApplication1
                 // event, but only when the anchor is on this same device.
                 if ((!(this.IsCtrlKey) && (this.IsShiftKey)))
                 {
-                    bool Flag = true;
+                    bool AnchorElsewhere = true;
                     for (int i = 1; (i <= aDevice.ListOfEvents.Count); i++)
                     {
                         if ((aDevice.ListOfEvents[(i - 1)] == this.LastSelectedEvent))
                         {
-                            Flag = false;
+                            AnchorElsewhere = false;
                         }
                     }
                     // The anchor is on another track, or there is none, so this acts as a plain
                     // click and the clicked event becomes the new anchor.
-                    if (Flag)
+                    if (AnchorElsewhere)
                     {
                         for (int i = 1; (i <= aDevice.ListOfEvents.Count); i++)
                         {
@@ -74,22 +74,22 @@ namespace WindowsFormsApplication1
                     }
                     else
                     {
-                        // Flag2 turns on at the first endpoint met in list order and off at the
+                        // InRange turns on at the first endpoint met in list order and off at the
                         // second, so every event between them is selected and every event outside
                         // is cleared. The anchor is left unchanged, so repeated Shift clicks
                         // extend from the same point. If the clicked event is the anchor, it is
-                        // both endpoints, so Flag2 stays off and only that event stays selected.
-                        bool Flag2 = false;
+                        // both endpoints, so InRange stays off and only that event stays selected.
+                        bool InRange = false;
                         for (int i = 1; (i <= aDevice.ListOfEvents.Count); i++)
                         {
                             if ((object.ReferenceEquals(aDevice.ListOfEvents[(i - 1)], aEvent) || (object.ReferenceEquals(aDevice.ListOfEvents[(i - 1)], this.LastSelectedEvent))))
                             {
-                                Flag2 = (!(Flag2)) && !object.ReferenceEquals(aEvent, this.LastSelectedEvent);
+                                InRange = (!(InRange)) && !object.ReferenceEquals(aEvent, this.LastSelectedEvent);
                                 aDevice.ListOfEvents[(i - 1)].Selected = true;
                             }
                             else
                             {
-                                aDevice.ListOfEvents[(i - 1)].Selected = Flag2;
+                                aDevice.ListOfEvents[(i - 1)].Selected = InRange;
                             }
                         }
                     }
@@ -137,11 +137,11 @@ namespace WindowsFormsApplication1
             {
                 for (int i = 1; (i <= this.ListOfGeneralControlCtrl.Controls.Count); i++)
                 {
-                    GeneralControl MyTEMPOBJ = ((GeneralControl)(this.ListOfGeneralControlCtrl.Controls[(i - 1)]));
-                    if (((aDevice == MyTEMPOBJ.LinkDevice) && (aEvent.ListOfDeviceState.Count == MyTEMPOBJ.SimpleControlsPanel.Controls.Count)))
+                    GeneralControl GenCtrl = ((GeneralControl)(this.ListOfGeneralControlCtrl.Controls[(i - 1)]));
+                    if (((aDevice == GenCtrl.LinkDevice) && (aEvent.ListOfDeviceState.Count == GenCtrl.SimpleControlsPanel.Controls.Count)))
                     {
-                        MyTEMPOBJ.LinkDevice = aDevice;
-                        MyTEMPOBJ.ActualizeControlPropertiesToAEvent(aEvent);
+                        GenCtrl.LinkDevice = aDevice;
+                        GenCtrl.ActualizeControlPropertiesToAEvent(aEvent);
                     }
                 }
             }

@@ -967,42 +967,42 @@ namespace WindowsFormsApplication1
 			this.toolStripButtonGoBegin.Image = global::WindowsFormsApplication1.Properties.Resources.control_start_blue;
 			this.toolStripButtonGoBegin.Name = "toolStripButtonGoBegin";
 			this.toolStripButtonGoBegin.Tag = 3;
-			this.toolStripButtonGoBegin.Click += new System.EventHandler(this.toolStripButton21_Click);
+			this.toolStripButtonGoBegin.Click += new System.EventHandler(this.toolStripButtonPlay_Click);
 			// 
 			// toolStripButtonPlay
 			// 
 			this.toolStripButtonPlay.Image = global::WindowsFormsApplication1.Properties.Resources.control_play_blue;
 			this.toolStripButtonPlay.Name = "toolStripButtonPlay";
 			this.toolStripButtonPlay.Tag = 1;
-			this.toolStripButtonPlay.Click += new System.EventHandler(this.toolStripButton21_Click);
+			this.toolStripButtonPlay.Click += new System.EventHandler(this.toolStripButtonPlay_Click);
 			// 
 			// toolStripButtonPlayAll
 			// 
 			this.toolStripButtonPlayAll.Image = global::WindowsFormsApplication1.Properties.Resources.control_fastforward_blue;
 			this.toolStripButtonPlayAll.Name = "toolStripButtonPlayAll";
 			this.toolStripButtonPlayAll.Tag = 10;
-			this.toolStripButtonPlayAll.Click += new System.EventHandler(this.toolStripButton21_Click);
+			this.toolStripButtonPlayAll.Click += new System.EventHandler(this.toolStripButtonPlay_Click);
 			// 
 			// toolStripButtonPause
 			// 
 			this.toolStripButtonPause.Image = global::WindowsFormsApplication1.Properties.Resources.control_pause_blue;
 			this.toolStripButtonPause.Name = "toolStripButtonPause";
 			this.toolStripButtonPause.Tag = 2;
-			this.toolStripButtonPause.Click += new System.EventHandler(this.toolStripButton21_Click);
+			this.toolStripButtonPause.Click += new System.EventHandler(this.toolStripButtonPlay_Click);
 			// 
 			// toolStripButtonStop
 			// 
 			this.toolStripButtonStop.Image = global::WindowsFormsApplication1.Properties.Resources.control_stop_blue;
 			this.toolStripButtonStop.Name = "toolStripButtonStop";
 			this.toolStripButtonStop.Tag = 0;
-			this.toolStripButtonStop.Click += new System.EventHandler(this.toolStripButton21_Click);
+			this.toolStripButtonStop.Click += new System.EventHandler(this.toolStripButtonPlay_Click);
 			// 
 			// toolStripButtonGoEnd
 			// 
 			this.toolStripButtonGoEnd.Image = global::WindowsFormsApplication1.Properties.Resources.control_end_blue;
 			this.toolStripButtonGoEnd.Name = "toolStripButtonGoEnd";
 			this.toolStripButtonGoEnd.Tag = 4;
-			this.toolStripButtonGoEnd.Click += new System.EventHandler(this.toolStripButton21_Click);
+			this.toolStripButtonGoEnd.Click += new System.EventHandler(this.toolStripButtonPlay_Click);
 			// 
 			// toolStripSeparator7
 			// 
@@ -1013,7 +1013,7 @@ namespace WindowsFormsApplication1
 			this.toolStripButtonGoCursor.Image = global::WindowsFormsApplication1.Properties.Resources.control_cursor;
 			this.toolStripButtonGoCursor.Name = "toolStripButtonGoCursor";
 			this.toolStripButtonGoCursor.Tag = 9;
-			this.toolStripButtonGoCursor.Click += new System.EventHandler(this.toolStripButton21_Click);
+			this.toolStripButtonGoCursor.Click += new System.EventHandler(this.toolStripButtonPlay_Click);
 			// 
 			// toolStripSeparator8
 			// 

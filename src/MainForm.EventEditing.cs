@@ -260,7 +260,7 @@ namespace WindowsFormsApplication1
         }
 
         //Return the events track linked to a device
-        private EventsTrack GetEventTrackId(ClassDevice aDevice)
+        private EventsTrack GetEventTrack(ClassDevice aDevice)
         {
             EventsTrack lEventsTrack = null;
             if (MyProject != null)
@@ -302,7 +302,7 @@ namespace WindowsFormsApplication1
                     int lLocalPosition = (int)lActualPos - hScrollBar1.Value;
                     // An event under the cursor blocks adding. In that case the handler only
                     // records the history step.
-                    ClassEvent lEvent = GetEventAtPositionX(lLocalPosition + hScrollBar1.Value, GetEventTrackId(LastSelectedDevice));
+                    ClassEvent lEvent = GetEventAtPositionX(lLocalPosition + hScrollBar1.Value, GetEventTrack(LastSelectedDevice));
 
                     //Verify if a Event is selected if not add a new one
                     if (lEvent == null)
@@ -320,7 +320,7 @@ namespace WindowsFormsApplication1
                         // samples at 44100 Hz with StepRef 0.1 give step 11.
                         int lXPos = (int)(lfirstSample / (double)MySampleRate / StepRef);
                         //Verify if there is other Event in same position
-                        ClassEvent lEvent2 = GetEventAtStepX(lXPos, GetEventTrackId(LastSelectedDevice));
+                        ClassEvent lEvent2 = GetEventAtStepX(lXPos, GetEventTrack(LastSelectedDevice));
                         if (lEvent2 == null)
                         {
                             // This is the number of whole steps the audio spans: total samples /
@@ -355,7 +355,7 @@ namespace WindowsFormsApplication1
                     int lLocalPosition = (int)lActualPos - hScrollBar1.Value;
 
                     //Verify if a Event is selected if not "add" item is enabled
-                    ClassEvent lEvent = GetEventAtPositionX(lLocalPosition + hScrollBar1.Value, GetEventTrackId(LastSelectedDevice));
+                    ClassEvent lEvent = GetEventAtPositionX(lLocalPosition + hScrollBar1.Value, GetEventTrack(LastSelectedDevice));
                     if (lEvent == null)
                     {
                         addEventToolStripMenuItem1.Enabled = true;
@@ -439,7 +439,7 @@ namespace WindowsFormsApplication1
                             if (lClipboardData[lCptCopyEvents - 1].Selected && ((lClipboardData[lCptCopyEvents - 1].Position + aRefPos - lFisrtSelectedPos) < MaxNumOfStep))
                             {
                                 //Verify if a Event is already at this step, if so replace it
-                                ClassEvent lCurEvent = GetEventAtStepX((lClipboardData[lCptCopyEvents - 1].Position + aRefPos - lFisrtSelectedPos), GetEventTrackId(LastSelectedDevice));
+                                ClassEvent lCurEvent = GetEventAtStepX((lClipboardData[lCptCopyEvents - 1].Position + aRefPos - lFisrtSelectedPos), GetEventTrack(LastSelectedDevice));
                                 // An existing event at the target step is removed before the
                                 // insert, so a paste overwrites rather than stacking two events on
                                 // one step.
@@ -659,8 +659,8 @@ namespace WindowsFormsApplication1
                             }
                         }
                         //Redraw all events
-                        GetEventTrackId(LastSelectedDevice).DrawGridFromZero(hScrollBar1.Value, HorizontalViewZoom, StepRef, (int)MySampleRate, SamplePerPixelMinRef);
-                        GetEventTrackId(LastSelectedDevice).Refresh();
+                        GetEventTrack(LastSelectedDevice).DrawGridFromZero(hScrollBar1.Value, HorizontalViewZoom, StepRef, (int)MySampleRate, SamplePerPixelMinRef);
+                        GetEventTrack(LastSelectedDevice).Refresh();
                         //Update GC value
                         if (lNewEventFirst != null)
                         {

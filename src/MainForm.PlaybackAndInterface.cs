@@ -329,21 +329,21 @@ namespace WindowsFormsApplication1
 			if (MyProject != null)
 			{
 				ProjectPropertiesBox PropBox = new ProjectPropertiesBox();
-				PropBox.AssemblyProjectName = MyProject.Name;
-				PropBox.AssemblyDeviceName = MyProject.Device;
-				PropBox.AssemblyAuthor = MyProject.Author;
-				PropBox.AssemblyClient = MyProject.Client;
-				PropBox.AssemblyCreationDate = MyProject.CreationDate;
-				PropBox.AssemblyComments = MyProject.Comments;
+				PropBox.ProjectName = MyProject.Name;
+				PropBox.DeviceName = MyProject.Device;
+				PropBox.Author = MyProject.Author;
+				PropBox.Client = MyProject.Client;
+				PropBox.CreationDate = MyProject.CreationDate;
+				PropBox.Comments = MyProject.Comments;
 
 				if (PropBox.ShowDialog(this) == DialogResult.OK)
 				{
-					MyProject.Name = PropBox.AssemblyProjectName;
-					MyProject.Device = PropBox.AssemblyDeviceName;
-					MyProject.Author = PropBox.AssemblyAuthor;
-					MyProject.Client = PropBox.AssemblyClient;
-					MyProject.CreationDate = PropBox.AssemblyCreationDate;
-					MyProject.Comments = PropBox.AssemblyComments;
+					MyProject.Name = PropBox.ProjectName;
+					MyProject.Device = PropBox.DeviceName;
+					MyProject.Author = PropBox.Author;
+					MyProject.Client = PropBox.Client;
+					MyProject.CreationDate = PropBox.CreationDate;
+					MyProject.Comments = PropBox.Comments;
 					PropBox.Dispose();
 				}
 				PropBox.Dispose();
@@ -486,7 +486,7 @@ namespace WindowsFormsApplication1
 		/// <summary>
 		/// Each transport button's Tag must hold the byte value of a TypesOfPlayerState member.
 		/// </summary>
-		private void toolStripButton21_Click(object sender, EventArgs e)
+		private void toolStripButtonPlay_Click(object sender, EventArgs e)
 		{
 			ToolStripButton button = (ToolStripButton)sender;
 			ChangePlayerState((TypesOfPlayerState)Convert.ToByte(button.Tag));
@@ -907,9 +907,9 @@ namespace WindowsFormsApplication1
 				toolStripButtonRealTime.Enabled = false;
 
 				//controle de la présence d'une interface
-				foreach (ToolStripMenuItem temp in dMXInterfaceToolStripMenuItem.DropDownItems)
+				foreach (ToolStripMenuItem PortCOM in dMXInterfaceToolStripMenuItem.DropDownItems)
 				{
-					if (temp.Checked == true)
+					if (PortCOM.Checked == true)
 					{
 						realTimeDMXOutputToolStripMenuItem.Enabled = true;
 						toolStripButtonRealTime.Enabled = true;

@@ -455,7 +455,7 @@ namespace WindowsFormsApplication1
 		{
 			ClassDevice Device = Return_LinkDMXDevice_Of_Object(sender);
 			contextMenuStrip2.Tag = Device;
-			SelectTrackEvents_Click(GetEventTrackId(Device));
+			SelectTrackEvents_Click(GetEventTrack(Device));
 		}
 
 		/// <summary>
@@ -480,7 +480,7 @@ namespace WindowsFormsApplication1
 				}
 			}
 			AffectVisualOfGeneralControl(aDevice, Number, aDevice.DeviceName);
-			EventsTrack Track = GetEventTrackId(aDevice);
+			EventsTrack Track = GetEventTrack(aDevice);
 			if (Track != null)
 				Track.Refresh();
 		}
@@ -495,7 +495,7 @@ namespace WindowsFormsApplication1
 			tableLayoutPanel1.BackColor = aDevice.Color1;
 			panel33.BackColor = aDevice.Selected ? aDevice.Color4 : aDevice.Color6;
 			AffectVisualOfGeneralControl(aDevice, string.Empty, TextStrings.StringMainMenuOptions03);
-			EventsTrack Track = GetEventTrackId(aDevice);
+			EventsTrack Track = GetEventTrack(aDevice);
 			if (Track != null)
 				Track.Refresh();
 		}
@@ -581,7 +581,7 @@ namespace WindowsFormsApplication1
 		/// </summary>
 		public void RefreshAssociedEventTrack(int aIndexOfDevice, ClassDevice aDevice, bool aAffectHistoric)
 		{
-			EventsTrack Track = GetEventTrackId(aDevice);
+			EventsTrack Track = GetEventTrack(aDevice);
 			if (Track != null)
 			{
 				Track.DrawedSimpleDevice = aIndexOfDevice;
@@ -673,7 +673,7 @@ namespace WindowsFormsApplication1
 			if ((MyProject != null) && (LastSelectedDevice != null) && (contextMenuStrip1.Tag is int))
 			{
 				int Step = (int)contextMenuStrip1.Tag;
-				if ((GetEventAtStepX(Step, GetEventTrackId(LastSelectedDevice)) == null) && (Step < MaxNumOfStep))
+				if ((GetEventAtStepX(Step, GetEventTrack(LastSelectedDevice)) == null) && (Step < MaxNumOfStep))
 				{
 					DeSelectAllEvents(null);
 					AddAndSetNewEvent(Step, LastSelectedDevice);

@@ -476,7 +476,7 @@ namespace WindowsFormsApplication1
 			// parent holds a single waveform view.
 			FreeWaveFormViewer();
 			MyShowCtrlWaveForm = new ShowControlWaveForm();
-			MyShowCtrlWaveForm.aWaveFormName = System.IO.Path.GetFileName(MyProject.AudioFileName);
+			MyShowCtrlWaveForm.WaveFormName = System.IO.Path.GetFileName(MyProject.AudioFileName);
 			// The control is never wider than its parent. A longer waveform stays at parent width
 			// and is drawn from a scroll offset, while a shorter one takes its exact pixel width.
 			if ((PeakData.Length - (int)TypesHeaderLenght.HL_PK2) / 2 / this.HorizontalViewZoom > aParentPanel.Width)

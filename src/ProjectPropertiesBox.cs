@@ -25,22 +25,22 @@ namespace WindowsFormsApplication1
         }
         #endregion // Constructor
         #region Getter/Setter
-        public string AssemblyProjectName
+        public string ProjectName
         {
             get { return textBox1.Text; }
             set { textBox1.Text = value; }
         }
-        public string AssemblyDeviceName
+        public string DeviceName
         {
             get { return textBox2.Text; }
             set { textBox2.Text = value; }
         }
-        public string AssemblyAuthor
+        public string Author
         {
             get { return textBox3.Text; }
             set { textBox3.Text = value; }
         }
-        public string AssemblyClient
+        public string Client
         {
             get { return textBox4.Text; }
             set { textBox4.Text = value; }
@@ -48,12 +48,12 @@ namespace WindowsFormsApplication1
         /// <summary>
         /// The picker rejects dates outside its MinDate to MaxDate range (1753 to 9998).
         /// </summary>
-        public DateTime AssemblyCreationDate
+        public DateTime CreationDate
         {
             get { return dateTimePicker1.Value; }
             set { dateTimePicker1.Value = value; }
         }
-        public string AssemblyComments
+        public string Comments
         {
             get { return textBox5.Text; }
             set { textBox5.Text = value; }

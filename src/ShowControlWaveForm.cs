@@ -25,7 +25,7 @@ namespace WindowsFormsApplication1
     /// </summary>
     public class ShowControlWaveForm : UserControl
     {
-        public string aWaveFormName;
+        public string WaveFormName;
 
         public ShowControlWaveForm()
         {
@@ -71,14 +71,14 @@ namespace WindowsFormsApplication1
                 e.Graphics.DrawPath(GraphPen3, GridGraph);
 
 
-                StringSize = e.Graphics.MeasureString(aWaveFormName, GraphFont);
+                StringSize = e.Graphics.MeasureString(WaveFormName, GraphFont);
                 if (ShowName)
                 {
                     // The label box starts at (1,1), the same point as GraphPoint, so the text
                     // sits inside its box.
                     e.Graphics.FillRectangle(GraphBrush2, 1, 1, StringSize.Width, StringSize.Height);
                     e.Graphics.DrawRectangle(GraphPen2, 1, 1, StringSize.Width, StringSize.Height);
-                    e.Graphics.DrawString(aWaveFormName, GraphFont, GraphBrush1, GraphPoint);
+                    e.Graphics.DrawString(WaveFormName, GraphFont, GraphBrush1, GraphPoint);
                 }
             }
         }

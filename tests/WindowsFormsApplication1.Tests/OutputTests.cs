@@ -44,7 +44,7 @@ public class OutputTests
     {
         MainForm lForm = Ui.NewProject(Ui.Wav(20));
         AudioPlayBackDirectShow lPlayer = Ui.Get<AudioPlayBackDirectShow>(lForm, "MainAudioPlayer");
-        System.Action<string> lButton = aButton => Ui.Click(lForm, "toolStripButton21_Click", aButton);
+        System.Action<string> lButton = aButton => Ui.Click(lForm, "toolStripButtonPlay_Click", aButton);
         lButton("toolStripButtonGoEnd");
         Assert.Equal(20.0, lPlayer.Position, 3);
         lButton("toolStripButtonGoBegin");
@@ -78,7 +78,7 @@ public class OutputTests
         AudioPlayBackDirectShow lPlayer = Ui.Get<AudioPlayBackDirectShow>(lForm, "MainAudioPlayer");
         lPlayer.Position = 1.7;
         Ui.Set(lForm, "ActualPlayerPosition", 1.7);
-        Ui.Click(lForm, "toolStripButton21_Click", "toolStripButtonPlay");
+        Ui.Click(lForm, "toolStripButtonPlay_Click", "toolStripButtonPlay");
         for (int i = 0; i < 100 && lPlayer.Status == PlayState.Running; i++)
         {
             System.Threading.Thread.Sleep(20);

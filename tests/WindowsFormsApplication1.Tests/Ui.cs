@@ -122,7 +122,7 @@ static class Ui
     public static MainForm NewProject(string aWavFile)
     {
         MainForm lForm = NewWindow();
-        Answer(() => Click(lForm, "newProjectToolStripMenuItem1_Click"), File(aWavFile), Ok<ProjectPropertiesBox>(p => p.AssemblyProjectName = "Test"));
+        Answer(() => Click(lForm, "newProjectToolStripMenuItem1_Click"), File(aWavFile), Ok<ProjectPropertiesBox>(p => p.ProjectName = "Test"));
         return lForm;
     }
 
@@ -137,7 +137,7 @@ static class Ui
 
     public static EventsTrack Track(MainForm aForm, ClassDevice aDevice)
     {
-        return (EventsTrack)Call(aForm, "GetEventTrackId", aDevice);
+        return (EventsTrack)Call(aForm, "GetEventTrack", aDevice);
     }
 
     /// <summary>Adds an event through the events menu opened on that step of the selected track.</summary>
