@@ -47,7 +47,7 @@ namespace WindowsFormsApplication1
         /// <summary>
         /// Appended to the progress percentage, as in "42%".
         /// </summary>
-        public string header_text_4 = "%";
+        public string PercentSuffix = "%";
 
         public AudioPlaybackForm()
         {
@@ -315,7 +315,7 @@ namespace WindowsFormsApplication1
                 {
                     progressBar1.Value = iCurentPositionInPercent;
                 }
-                this.label1.Text = Convert.ToString(progressBar1.Value) + header_text_4;
+                this.label1.Text = Convert.ToString(progressBar1.Value) + PercentSuffix;
                 // Forces a repaint, since this loop runs on the UI thread without pumping
                 // messages.
                 label1.Refresh();

@@ -508,21 +508,21 @@ namespace WindowsFormsApplication1
         /// </summary>
         private void CreateVisualRelayEventsTrack(ClassDevice aDevice, Control aParent)
         {
-            EventsTrack Temp = new EventsTrack();
-            Temp.LinkDevice = aDevice;
-            Temp.SetDMXEventsTrackColors();
-            Temp.Dock = DockStyle.None;
+            EventsTrack Track = new EventsTrack();
+            Track.LinkDevice = aDevice;
+            Track.SetDMXEventsTrackColors();
+            Track.Dock = DockStyle.None;
             if ((this.MyShowCtrlWaveForm != null))
             {
-                Temp.Width = this.MyShowCtrlWaveForm.Width;
+                Track.Width = this.MyShowCtrlWaveForm.Width;
             }
-            Temp.Top = 0;
-            Temp.Left = 0;
-            Temp.MouseClick += new MouseEventHandler(this.EventTrack_Click);
-            aParent.Controls.Add(Temp);
-            aParent.Controls.SetChildIndex(Temp, 0);
+            Track.Top = 0;
+            Track.Left = 0;
+            Track.MouseClick += new MouseEventHandler(this.EventTrack_Click);
+            aParent.Controls.Add(Track);
+            aParent.Controls.SetChildIndex(Track, 0);
             this.AffectVisualOfRelayDeviceTrack(aDevice);
-            Temp.DrawGridFromZero(this.hScrollBar1.Value, this.HorizontalViewZoom, StepRef, ((int)(this.MySampleRate)), SamplePerPixelMinRef);
+            Track.DrawGridFromZero(this.hScrollBar1.Value, this.HorizontalViewZoom, StepRef, ((int)(this.MySampleRate)), SamplePerPixelMinRef);
         }
 
         /// <summary>
@@ -562,8 +562,8 @@ namespace WindowsFormsApplication1
                         // The line count of the comments is written before the comments
                         // themselves, because the comments can span several lines. A reader uses
                         // this count to know how many lines belong to them.
-                        String[] Temp1 = MyProject.Comments.Split('\n');
-                        OutFile.WriteLine(Temp1.Length);
+                        String[] CommentLines = MyProject.Comments.Split('\n');
+                        OutFile.WriteLine(CommentLines.Length);
                         OutFile.WriteLine(MyProject.Comments);
                         OutFile.WriteLine(MyProject.SoftVersion);
                         OutFile.WriteLine(MyProject.DMXDevicesList.Count);
