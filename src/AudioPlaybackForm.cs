@@ -393,7 +393,7 @@ namespace WindowsFormsApplication1
         //
         private void AudioPlaybackForm_Shown(object sender, EventArgs e)
         {
-            // Any nonzero status closes the dialog with Abort.
+            // Any status but NOERROR closes the dialog with Abort.
             int playbackstartstatus = StartCreateWaveForm();
             if (playbackstartstatus == (int)TypesOfError.NOERROR)
             {
